@@ -9,7 +9,6 @@ using System.Runtime.Remoting;
 using System.ServiceProcess;
 using ConfigurationStruct;
 using IniFile;
-using DynamicAuthA;
 
 namespace DRARINIX
 {

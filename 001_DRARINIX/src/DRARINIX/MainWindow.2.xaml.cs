@@ -1,6 +1,3 @@
-using DRARINIX.Model;
-using DRARINIX.Properties;
-using DRARINIX.View;
 using libusbK;
 using Microsoft.Win32;
 using System;

@@ -1,4 +1,3 @@
-using Dulplicater;
 using libusbK;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,10 +3,7 @@ using System.Windows.Media;
 using System.Windows;
 using System.Windows.Controls;
 
-using ComponentACE.Compression.Libs.zlib;
 
-using WDM.USB;
-using WDM.USB.WinUsb;
 using MyUSBControl;
 
 using System.Timers;

@@ -1,8 +1,6 @@
-using Csharp;
 using IniFile;
 using Microsoft.Win32;
 using System;
-using System.Configuration.Install;
 using System.IO.Ports;
 using System.Security.Cryptography;
 using System.ServiceProcess;
@@ -18,7 +16,6 @@ using ConfigurationStruct;
 using System.Windows.Controls.Primitives;
 
 using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Remoting.Lifetime;
 
 

@@ -28,12 +28,9 @@ namespace DRARINIX
     KeyDownHook dHook;
     KeyUpHook uHook;
     Photo EListboxDataItem = new Photo();//項目
-    WINUSB_SETUP_PACKET pkt;
-    int transferred;
 
     KLST_DEVINFO_HANDLE deviceinfo;
     LstK lst;
-    UsbK usb;
 
     /// <summary>
     /// Static, so each of these two timers is shared by every window and reachable from other

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using MouseAdvancedPerformanceCtrl;
 using System.ServiceProcess;
 using System.Windows.Threading;
 using System.IO;

@@ -6,7 +6,7 @@ using System.Windows;
 using Microsoft.Shell;
 
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// App.xaml 的交互逻辑

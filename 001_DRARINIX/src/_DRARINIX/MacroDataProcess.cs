@@ -1,4 +1,4 @@
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// 此类中包含了所有与宏数据相关的函数，所有的处理都将在此类。

@@ -1,4 +1,4 @@
-namespace _DRARINIX
+namespace DRARINIX
 {
     //WPF命名空间
     using System.Windows;

@@ -3,24 +3,16 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using LinksIfo;
 using MyHook;
 using System.Windows.Threading;
 using System.ServiceProcess;
 using System.Windows.Controls.Primitives;
 using System.Windows.Forms;
-using ODingDang;
-using KeyCodes;
-using RobotGirl;
-using XLogMacro;
 using System.Net.NetworkInformation;
 using ConfigurationStruct;
-using RealTimeJudge;
-using AutoCollectDateFile;
-using CheckServiceProgram;
 
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// MainWindow.xaml 的交互逻辑

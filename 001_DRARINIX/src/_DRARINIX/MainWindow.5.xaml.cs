@@ -9,10 +9,9 @@ using Microsoft.Win32;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using System.ServiceProcess;
-using WMPLib;
 using System.Windows.Input;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// MainWindow.xaml 的交互逻辑

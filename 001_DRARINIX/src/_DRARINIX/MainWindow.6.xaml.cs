@@ -9,7 +9,7 @@ using Microsoft.Win32;
 using System.ServiceProcess;
 using System.Net.NetworkInformation;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     public partial class MainWindow : Window
     {

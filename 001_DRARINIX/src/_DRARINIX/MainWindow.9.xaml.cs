@@ -11,12 +11,8 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Microsoft.Win32;
 using System.Windows.Threading;
-using _DRARINIX.Properties;
-using scrollSpace;
-using MacroNameSpace;
-using DpiLedSpace;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// MainWindow.xaml 的互動邏輯

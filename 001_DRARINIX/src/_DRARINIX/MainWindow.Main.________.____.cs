@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// MainWindow.xaml 的交互逻辑

@@ -11,7 +11,7 @@ using System.Windows.Media.Imaging;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.ServiceProcess;
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// Interaction logic for MainWindow.xaml

@@ -11,7 +11,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceProcess;
 using Microsoft.Win32;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// MainWindow.xaml 的 Interaction logic

@@ -8,7 +8,7 @@ using System.ServiceProcess;
 using libusbK;
 using static libusbK.UsbK;
 using System.Media;
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// Mainwindow.xaml 的交互逻辑

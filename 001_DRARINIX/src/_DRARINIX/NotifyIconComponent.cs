@@ -1,4 +1,4 @@
-namespace _DRARINIX
+namespace DRARINIX
 {
     public class NotifyIconComponent : System.ComponentModel.Component
     {

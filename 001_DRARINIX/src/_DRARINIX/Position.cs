@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
     /// <summary>
     /// Pixel offsets and coordinates for placing menus, arrows and sliders over the artwork. They

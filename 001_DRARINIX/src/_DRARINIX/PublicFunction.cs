@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Media.Imaging;
 using DataFormats = System.Windows.DataFormats;
 
-namespace _DRARINIX
+namespace DRARINIX
 {
    /// <summary>
    /// Static helpers for the Windows pointer settings, the key name and code tables, and loading
