@@ -20,6 +20,85 @@ namespace DRARINIX
     /// </summary>
     public partial class MainWindow : Window
     {
+        #region ----CTBkChoiceRecordDelayMode----
+        /// <summary>
+        /// Selects record-delay mode: the recorder puts the measured time between two key events
+        /// in a delay row. Image, delay box lock, label colours and flags change together, as in
+        /// no-delay mode.
+        /// </summary>
+        private void CTBkChoiceRecordDelayMode_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            #region ----Choice----
+            CImageChoiceRecordDelayMode.Visibility = Visibility.Visible;
+            CImageChoiceDefaultDelayMode.Visibility = Visibility.Collapsed;
+            CImageChoiceNonDelayMode.Visibility = Visibility.Collapsed;
+            #endregion
+            #region ----ModeInputCTBx----
+            CTBxInputDefaultDelay.IsReadOnly = true;
+            #endregion
+            #region ----ModeText----
+            CTBkChoiceRecordDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.ChangePageCSMacroModeColorA, GlobalVariable.ChangePageCSMacroModeColorR, GlobalVariable.ChangePageCSMacroModeColorG, GlobalVariable.ChangePageCSMacroModeColorB));
+            CTBkChoiceDefaultDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCSMacroModeColorA, GlobalVariable.PageCSMacroModeColorR, GlobalVariable.PageCSMacroModeColorG, GlobalVariable.PageCSMacroModeColorB));
+            CTBkChoiceNonDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCSMacroModeColorA, GlobalVariable.PageCSMacroModeColorR, GlobalVariable.PageCSMacroModeColorG, GlobalVariable.PageCSMacroModeColorB));
+            #endregion
+            #region ----ModeFlag----
+            GlobalVariable.RecordDelayFlag = true;
+            GlobalVariable.DefaultDelayFlag = false;
+            GlobalVariable.NonDelayFlag = false;
+            #endregion
+            #region ----MacroType----
+            for (int i = 0; i < 20; i++)
+            {
+                if (CTBkChoiceMacro.Text == GlobalVariable.macroNameStr[i])
+                {
+                    GlobalVariable.MacroType[i] = 1;  // 1 = RecordDelay
+                    break;
+                }
+            }
+            #endregion
+
+        }
+        #endregion
+
+        #region ----CTBkChoiceDefaultDelayMode----
+        /// <summary>
+        /// Selects default-delay mode: every delay row the recorder adds takes the value typed in
+        /// CTBxInputDefaultDelay, so that box is the one mode that unlocks it.
+        /// </summary>
+        private void CTBkChoiceDefaultDelayMode_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            #region ----Choice----
+            CImageChoiceRecordDelayMode.Visibility = Visibility.Collapsed;
+            CImageChoiceDefaultDelayMode.Visibility = Visibility.Visible;
+            CImageChoiceNonDelayMode.Visibility = Visibility.Collapsed;
+            #endregion
+            #region ----ModeInputCTBx----
+            CTBxInputDefaultDelay.IsReadOnly = false;
+            #endregion
+            #region ----ModeText----
+            CTBkChoiceRecordDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCSMacroModeColorA, GlobalVariable.PageCSMacroModeColorR, GlobalVariable.PageCSMacroModeColorG, GlobalVariable.PageCSMacroModeColorB));
+            CTBkChoiceDefaultDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.ChangePageCSMacroModeColorA, GlobalVariable.ChangePageCSMacroModeColorR, GlobalVariable.ChangePageCSMacroModeColorG, GlobalVariable.ChangePageCSMacroModeColorB));
+            CTBkChoiceNonDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCSMacroModeColorA, GlobalVariable.PageCSMacroModeColorR, GlobalVariable.PageCSMacroModeColorG, GlobalVariable.PageCSMacroModeColorB));
+            #endregion
+            #region ----ModeFlag----
+            GlobalVariable.RecordDelayFlag = false;
+            GlobalVariable.DefaultDelayFlag = true;
+            GlobalVariable.NonDelayFlag = false;
+            #endregion
+            #region ----MacroType----
+            for (int i = 0; i < 20; i++)
+            {
+                if (CTBkChoiceMacro.Text == GlobalVariable.macroNameStr[i])
+                {
+                    GlobalVariable.MacroType[i] = 2;  // 2 = DefaultDelay
+                    break;
+                }
+            }
+            #endregion
+
+        }
+        #endregion
+
         #region ----CTBkChoiceNonDelayMode----
         /// <summary>
         /// Selecting no-delay mode updates four things together: the tick image, the delay box
@@ -497,7 +576,7 @@ namespace DRARINIX
                     #endregion
                     #region ----MiddleUp----
                     CListboxMacroData.ItemsSource = null;
-                    this.photos.Insert((selectedIndex + 4), new Photo() { FullPath = Environment.CurrentDirectory + Position.MacroListMousePath, Name = GlobalVariable.macroKeyPressMouseWheelDown });
+                    this.photos.Insert((selectedIndex + 4), new Photo() { FullPath = Environment.CurrentDirectory + Position.MacroListMousePath, Name = GlobalVariable.macroKeyPressMouseWheelUp });
                     CListboxMacroData.ItemsSource = this.photos;
                     #endregion
                     #region ----Select----

@@ -238,16 +238,16 @@ namespace DRARINIX
             status = USBCTL.Enter_Sensor_Bank0(
                 pkt,
                 usb,
-                ref transferred);
+                transferred);
             status = USBCTL.Enable_Write_Protect(
                 pkt,
                 usb,
-                ref transferred);
+                transferred);
             status = USBCTL.Exit_Sensor_Mode(
                 pkt,
                 usb,
-                ref transferred);
-            this.rTimer.Stop();
+                transferred);
+            rTimer.Stop();
             WriteIni();
             GlobalVariable.isNotify = true;
             this.Close();
@@ -374,13 +374,13 @@ namespace DRARINIX
             bool status;
             // Sequence: sensor mode, write protection off, bank 1, then the rate register. Write
             // protection is turned back on, and sensor mode left, only in the close handler.
-            status = USBCTL.Enter_Sensor_Mode(pkt, usb, ref transferred);
-            status = USBCTL.Disable_Write_Protect(pkt, usb, ref transferred);
-            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, ref transferred);            
+            status = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
+            status = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
+            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);            
             status = USBCTL.Write_Bank1_Rate_Fun_Register(
                 pkt,
                 usb,
-                ref transferred,
+                transferred,
                 194);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
@@ -424,13 +424,13 @@ namespace DRARINIX
             rTimer.Stop();
             //**********12-03-30 for write rate to mouse**********
             bool status;
-            status = USBCTL.Enter_Sensor_Mode(pkt, usb, ref transferred);
-            status = USBCTL.Disable_Write_Protect(pkt, usb, ref transferred);
-            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, ref transferred);
+            status = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
+            status = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
+            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             status = USBCTL.Write_Bank1_Rate_Fun_Register(
                 pkt,
                 usb,
-                ref transferred,
+                transferred,
                 130);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
@@ -473,13 +473,13 @@ namespace DRARINIX
             rTimer.Stop();
             //**********12-03-30 for write rate to mouse**********
             bool status;
-            status = USBCTL.Enter_Sensor_Mode(pkt, usb, ref transferred);
-            status = USBCTL.Disable_Write_Protect(pkt, usb, ref transferred);
-            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, ref transferred);           
+            status = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
+            status = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
+            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);           
             status = USBCTL.Write_Bank1_Rate_Fun_Register(
                 pkt,
                 usb,
-                ref transferred,
+                transferred,
                 66);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
@@ -522,14 +522,14 @@ namespace DRARINIX
             rTimer.Stop();
             //**********12-03-30 for write rate to mouse**********
             bool status;
-            status = USBCTL.Enter_Sensor_Mode(pkt, usb, ref transferred);
-            status = USBCTL.Disable_Write_Protect(pkt, usb, ref transferred);
+            status = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
+            status = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
 
-            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, ref transferred);
+            status = USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             status = USBCTL.Write_Bank1_Rate_Fun_Register(
                 pkt,
                 usb,
-                ref transferred,
+                transferred,
                 2);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();

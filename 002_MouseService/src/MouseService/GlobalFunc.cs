@@ -15,14 +15,33 @@ namespace MouseService
         /// modifier bits such as GlobalVariable.LeftCtrl.
         /// </summary>
         [DllImport("vmultiDLL.dll", EntryPoint = "vmulti_keyboard", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void vmulti_keyboard(IntPtr vmulti, byte keyFlag, byte[] KeyCode);
+        public static extern void vmulti_keyboard(IntPtr vmulti, byte keyFlag, byte[] KeyCode);
 
         /// <summary>
         /// The data argument is the 8-byte buffer built in MacroKeyboardHandler, where byte 0
         /// carries the button bits.
         /// </summary>
         [DllImport("vmultiDLL.dll", EntryPoint = "vmulti_relative_mouse", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void vmulti_relative_mouse(IntPtr vmulti, byte[] data);
+        public static extern void vmulti_relative_mouse(IntPtr vmulti, byte[] data);
+
+        /// <summary>
+        /// Opens the virtual HID device and returns the handle the other vmulti calls take.
+        /// </summary>
+        [DllImport("vmultiDLL.dll", EntryPoint = "vmulti_open", CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr vmulti_open();
+
+        /// <summary>
+        /// Closes the device opened by vmulti_open.
+        /// </summary>
+        [DllImport("vmultiDLL.dll", EntryPoint = "vmulti_close", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void vmulti_close(IntPtr vmulti);
+
+        /// <summary>
+        /// Media key report: key is the low byte of the consumer usage (Command.Media...), and 0
+        /// releases it.
+        /// </summary>
+        [DllImport("vmultiDLL.dll", EntryPoint = "vmulti_media", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void vmulti_media(IntPtr vmulti, byte key);
 
         // Transfer a string to Config structure
         public static void CfgDataStringToStruct(string s)
@@ -314,9 +333,9 @@ namespace MouseService
                         {
                             keyIdex2 += 1;
                         }
-                        // The key-down's modifier byte replaces the previous one instead of being
-                        // combined with it.
-                        MacroModifier = data[len + 1];
+                        // Key-downs combine their modifiers, so a modifier recorded as a key of
+                        // its own stays held for the keys pressed after it.
+                        MacroModifier |= data[len + 1];
                         buffer0[keyIdex2 - 1] = data[len + 2];
                         // The delay is a big-endian 16-bit value in milliseconds, from 0 to 65535.
                         // For example, bytes 01 F4 give 500 ms.
