@@ -16,33 +16,21 @@ namespace ConfigurationStruct
     /// <summary>
     /// Default macro header of key 3 (same values as Macro1Struct)
     /// </summary>
-    public class Macro2Struct
+    public class Macro2Struct : Macro1Struct
     {
-        public byte start = 4;
-        public byte len = 0;
-        public byte mode = 0;
-        public byte type = 1;
     }
 
     /// <summary>
     /// Default macro header of key 5 (same values as Macro1Struct)
     /// </summary>
-    public class Macro3Struct
+    public class Macro3Struct : Macro1Struct
     {
-        public byte start = 4;
-        public byte len = 0;
-        public byte mode = 0;
-        public byte type = 1;
     }
 
     /// <summary>
     /// Default macro header of key 4 (same values as Macro1Struct)
     /// </summary>
-    public class Macro4Struct
+    public class Macro4Struct : Macro1Struct
     {
-        public byte start = 4;
-        public byte len = 0;
-        public byte mode = 0;
-        public byte type = 1;
     }
 }

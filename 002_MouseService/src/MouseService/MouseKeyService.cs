@@ -118,6 +118,36 @@ namespace MouseService
         }
 
         /// <summary>
+        /// GlobalVariable.Key1IsMediaFlag to Key5IsMediaFlag: button i holds a media key
+        /// </summary>
+        private static ref bool IsMediaFlag(int i)
+        {
+            switch (i)
+            {
+                case 0: return ref GlobalVariable.Key1IsMediaFlag;
+                case 1: return ref GlobalVariable.Key2IsMediaFlag;
+                case 2: return ref GlobalVariable.Key3IsMediaFlag;
+                case 3: return ref GlobalVariable.Key4IsMediaFlag;
+                default: return ref GlobalVariable.Key5IsMediaFlag;
+            }
+        }
+
+        /// <summary>
+        /// GlobalVariable.Key1IskeyboardFlag to Key5IskeyboardFlag: button i holds a key
+        /// </summary>
+        private static ref bool IskeyboardFlag(int i)
+        {
+            switch (i)
+            {
+                case 0: return ref GlobalVariable.Key1IskeyboardFlag;
+                case 1: return ref GlobalVariable.Key2IskeyboardFlag;
+                case 2: return ref GlobalVariable.Key3IskeyboardFlag;
+                case 3: return ref GlobalVariable.Key4IskeyboardFlag;
+                default: return ref GlobalVariable.Key5IskeyboardFlag;
+            }
+        }
+
+        /// <summary>
         /// Acts on a press or release of button i (bit 0x01 &lt;&lt; i): function[11 - i] with its
         /// data[4 * (11 - i)] to data[4 * (11 - i) + 3], and the macro MouseMacroData(i + 1).
         /// </summary>
@@ -125,10 +155,8 @@ namespace MouseService
         {
             byte[] data = new byte[4];
             Array.Copy(MouseConfig.data, 4 * (11 - i), data, 0, 4);
-            ref bool isMedia = ref (i == 0 ? ref GlobalVariable.Key1IsMediaFlag : ref (i == 1 ? ref GlobalVariable.Key2IsMediaFlag :
-                ref (i == 2 ? ref GlobalVariable.Key3IsMediaFlag : ref (i == 3 ? ref GlobalVariable.Key4IsMediaFlag : ref GlobalVariable.Key5IsMediaFlag))));
-            ref bool isKeyboard = ref (i == 0 ? ref GlobalVariable.Key1IskeyboardFlag : ref (i == 1 ? ref GlobalVariable.Key2IskeyboardFlag :
-                ref (i == 2 ? ref GlobalVariable.Key3IskeyboardFlag : ref (i == 3 ? ref GlobalVariable.Key4IskeyboardFlag : ref GlobalVariable.Key5IskeyboardFlag))));
+            ref bool isMedia = ref IsMediaFlag(i);
+            ref bool isKeyboard = ref IskeyboardFlag(i);
 
             switch (MouseConfig.function[11 - i])
             {
