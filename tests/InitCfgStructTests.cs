@@ -40,21 +40,7 @@ namespace Tests
             record.CopyTo(macro.data, 0);
 
             string[] received = new string[6];
-            Task service = Task.Run(() =>
-            {
-                using (NamedPipeServerStream pipe = new NamedPipeServerStream("MouseService", PipeDirection.InOut))
-                {
-                    pipe.WaitForConnection();
-                    StreamReader reader = new StreamReader(pipe);
-                    for (int i = 0; i < 6; i++)
-                    {
-                        received[i] = reader.ReadLine();
-                    }
-                    StreamWriter writer = new StreamWriter(pipe) { NewLine = "\n" };
-                    writer.WriteLine("");
-                    writer.Flush();
-                }
-            });
+            Task service = Serve("", received);
             MacroStruct empty = new MacroStruct();
             Assert.Equal("", InitCfgStruct.SendDataToService(cfg, empty, empty, empty, empty, macro));
             await service;
@@ -66,6 +52,62 @@ namespace Tests
             Assert.Equal(10, MouseMacroData4.num);
             Assert.Equal(new byte[] { 4, 0, 0, 1, 3 }, new[] { MouseMacroData4.start, MouseMacroData4.len, MouseMacroData4.mode, MouseMacroData4.type, MouseMacroData4.count });
             Assert.Equal(macro.data, MouseMacroData4.data1);
+        }
+
+        /// <summary>
+        /// Stands in for MouseService on the pipe for one client: reads its six lines into
+        /// received and answers with answer.
+        /// </summary>
+        static Task Serve(string answer, string[] received)
+        {
+            return Task.Run(() =>
+            {
+                using (NamedPipeServerStream pipe = new NamedPipeServerStream("MouseService", PipeDirection.InOut))
+                {
+                    pipe.WaitForConnection();
+                    StreamReader reader = new StreamReader(pipe);
+                    for (int i = 0; i < 6; i++)
+                    {
+                        received[i] = reader.ReadLine();
+                    }
+                    StreamWriter writer = new StreamWriter(pipe) { NewLine = "\n" };
+                    writer.WriteLine(answer);
+                    writer.Flush();
+                }
+            });
+        }
+
+        [Fact]
+        public async Task WhatTheServiceTookIsLoadedAtTheNextStartAndWhatItRefusedIsNot()
+        {
+            // Shortcut on key 2 and macro 3 with count 2 in myMacro1, as the program sends them
+            CfgStruct cfg = new CfgStruct();
+            cfg.function[10] = 2;
+            cfg.data[41] = 0x01;
+            cfg.data[43] = 0x06;
+            MacroStruct[] m = { new MacroStruct(), new MacroStruct { start = 4, num = 3, type = 1, count = 2 }, new MacroStruct(), new MacroStruct(), new MacroStruct() };
+            m[1].data[0] = 0x80;
+            m[1].data[255] = 0x0A;
+            Task service = Serve("", new string[6]);
+            Assert.Equal("", InitCfgStruct.SendDataToService(cfg, m[0], m[1], m[2], m[3], m[4]));
+            await service;
+            service = Serve("bad", new string[6]);
+            Assert.Equal("bad", InitCfgStruct.SendDataToService(new CfgStruct(), new MacroStruct(), new MacroStruct(), new MacroStruct(), new MacroStruct(), new MacroStruct()));
+            await service;
+
+            // MainWindow's start loads into its fresh structs
+            CfgStruct loaded = new CfgStruct();
+            MacroStruct[] l = { new MacroStruct(), new MacroStruct(), new MacroStruct(), new MacroStruct(), new MacroStruct() };
+            Assert.True(InitCfgStruct.LoadSentData(loaded, l[0], l[1], l[2], l[3], l[4]));
+            Assert.Equal(new[] { cfg.start, cfg.len }, new[] { loaded.start, loaded.len });
+            Assert.Equal(cfg.function, loaded.function);
+            Assert.Equal(cfg.data, loaded.data);
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.Equal(new[] { m[i].start, m[i].len, m[i].mode, m[i].type, m[i].count }, new[] { l[i].start, l[i].len, l[i].mode, l[i].type, l[i].count });
+                Assert.Equal(m[i].num, l[i].num);
+                Assert.Equal(m[i].data, l[i].data);
+            }
         }
 
         [Fact]

@@ -30,6 +30,49 @@ namespace Tests
             ServiceManager.Stop(Service);
             File.Delete(Reports);
         }
+
+        /// <summary>
+        /// Presses and releases the button with the given bit and returns the next count reports.
+        /// </summary>
+        public string[] Click(byte bit, int count)
+        {
+            int seen = File.ReadAllLines(Reports).Length;
+            MouseStandIn.PushButtonState(bit);
+            MouseStandIn.PushButtonState(0);
+            Stopwatch watch = Stopwatch.StartNew();
+            string[] lines;
+            while ((lines = File.ReadAllLines(Reports)).Length < seen + count && watch.ElapsedMilliseconds < 5000)
+                Thread.Sleep(10);
+            return lines.Skip(seen).ToArray();
+        }
+    }
+
+    [Collection("MouseService pipe")]
+    public class MouseServiceStartTests
+    {
+        [Fact]
+        public void FreshServiceClicksLeftOnButtonOneBeforeAnyConfiguration()
+        {
+            // In an AppDomain of its own, so that no other test's configuration is there
+            AppDomain domain = AppDomain.CreateDomain("fresh MouseService", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(ClickButtonOne);
+                Assert.Equal(new[] { "mouse 01 00 00 00 00 00 00 00", "mouse 00 00 00 00 00 00 00 00" }, (string[])domain.GetData("reports"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void ClickButtonOne()
+        {
+            using (MouseServiceFixture service = new MouseServiceFixture())
+            {
+                AppDomain.CurrentDomain.SetData("reports", service.Click(0x01, 2));
+            }
+        }
     }
 
     [Collection("MouseService pipe")]
@@ -50,21 +93,6 @@ namespace Tests
         static string Send(CfgStruct cfg, MacroStruct[] m)
         {
             return InitCfgStruct.SendDataToService(cfg, m[0], m[1], m[2], m[3], m[4]);
-        }
-
-        /// <summary>
-        /// Presses and releases the button with the given bit and returns the next count reports.
-        /// </summary>
-        string[] Click(byte bit, int count)
-        {
-            int seen = File.ReadAllLines(service.Reports).Length;
-            MouseStandIn.PushButtonState(bit);
-            MouseStandIn.PushButtonState(0);
-            Stopwatch watch = Stopwatch.StartNew();
-            string[] lines;
-            while ((lines = File.ReadAllLines(service.Reports)).Length < seen + count && watch.ElapsedMilliseconds < 5000)
-                Thread.Sleep(10);
-            return lines.Skip(seen).ToArray();
         }
 
         [Fact]
@@ -90,7 +118,7 @@ namespace Tests
                 "keyboard 00 00 00 00 00 00 00",
                 "keyboard 00 00 00 00 00 00 00",
                 "keyboard 00 00 00 00 00 00 00",
-                "mouse 00 00 00 00 00 00 00 00" }, Click(0x01, 6));
+                "mouse 00 00 00 00 00 00 00 00" }, service.Click(0x01, 6));
         }
 
         [Fact]
@@ -105,7 +133,7 @@ namespace Tests
             cfg.data[43] = 0x06;
             Assert.Equal("", Send(cfg, NoMacros()));
 
-            Assert.Equal(new[] { "keyboard 01 06 00 00 00 00 00", "keyboard 00 00 00 00 00 00 00" }, Click(0x02, 2));
+            Assert.Equal(new[] { "keyboard 01 06 00 00 00 00 00", "keyboard 00 00 00 00 00 00 00" }, service.Click(0x02, 2));
         }
 
         [Fact]
@@ -121,7 +149,7 @@ namespace Tests
             Assert.Equal("", Send(cfg, NoMacros()));
 
             string down = "mouse 01 00 00 00 00 00 00 00", up = "mouse 00 00 00 00 00 00 00 00";
-            Assert.Equal(new[] { down, up, down, up }, Click(0x04, 4));
+            Assert.Equal(new[] { down, up, down, up }, service.Click(0x04, 4));
         }
 
         [Fact]
@@ -133,7 +161,7 @@ namespace Tests
             cfg.data[31] = 0xE9;
             Assert.Equal("", Send(cfg, NoMacros()));
 
-            Assert.Equal(new[] { "media E9", "media 00" }, Click(0x10, 2));
+            Assert.Equal(new[] { "media E9", "media 00" }, service.Click(0x10, 2));
         }
 
         [Fact]

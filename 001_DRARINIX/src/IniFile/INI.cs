@@ -18,10 +18,15 @@ namespace IniFile
         /// </summary>
         public static string ReadIni(string section, string key)
         {
-            List<string> lines = ReadLines(IniPath);
-            int end;
-            int i = Find(lines, section, key, out end);
-            return i < 0 ? "" : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
+            return Read(IniPath, section, key);
+        }
+
+        /// <summary>
+        /// Value of key in section of the service's settings file; empty when the key is missing
+        /// </summary>
+        public static string ReadServiceIni(string section, string key)
+        {
+            return Read(ServiceIniPath, section, key);
         }
 
         /// <summary>
@@ -43,6 +48,14 @@ namespace IniFile
         private static List<string> ReadLines(string path)
         {
             return File.Exists(path) ? new List<string>(File.ReadAllLines(path)) : new List<string>();
+        }
+
+        private static string Read(string path, string section, string key)
+        {
+            List<string> lines = ReadLines(path);
+            int end;
+            int i = Find(lines, section, key, out end);
+            return i < 0 ? "" : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
         }
 
         private static void Write(string path, string section, string key, string value)

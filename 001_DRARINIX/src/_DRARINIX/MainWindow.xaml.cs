@@ -97,6 +97,12 @@ namespace DRARINIX
 
 
             ReadIni();
+            // The configuration and macros the service last took stand behind the labels just
+            // read; the service gets them again, as it starts with the defaults.
+            if (ConfigurationStruct.InitCfgStruct.LoadSentData(cfgStruct, myMacro0, myMacro1, myMacro2, myMacro3, myMacro4))
+            {
+                ConfigurationStruct.InitCfgStruct.SendDataToService(cfgStruct, myMacro0, myMacro1, myMacro2, myMacro3, myMacro4);
+            }
 
 
 

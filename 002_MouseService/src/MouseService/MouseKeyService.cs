@@ -22,8 +22,15 @@ namespace MouseService
         /// </summary>
         private NamedPipeServerStream pipe;
 
-        private LstK lst;
+        /// <summary>
+        /// The open mouse, or null while it is not found
+        /// </summary>
         private UsbK usb;
+
+        /// <summary>
+        /// Set by OnStop: the button reader stops looking for the mouse
+        /// </summary>
+        private readonly ManualResetEvent stopped = new ManualResetEvent(false);
 
         public MouseKeyService()
         {
@@ -42,10 +49,6 @@ namespace MouseService
             // Asynchronous, so that closing the pipe in OnStop ends a waiting WaitForConnection
             pipe = new NamedPipeServerStream("MouseService", PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
             new Thread(ReceiveConfig) { IsBackground = true }.Start();
-
-            lst = new LstK(KLST_FLAG.NONE);
-            lst.FindByVidPid(0x093A, 0x2533, out KLST_DEVINFO_HANDLE devInfo);
-            usb = new UsbK(devInfo);
             new Thread(ReadMouseKey).Start();
         }
 
@@ -53,8 +56,11 @@ namespace MouseService
         {
             // 关闭管道和设备，两个线程随之结束
             pipe.Dispose();
-            usb.Free();
-            lst.Free();
+            lock (stopped)
+            {
+                stopped.Set();
+                usb?.Free();
+            }
             GlobalFunc.vmulti_close(vmulti);
         }
 
@@ -98,23 +104,36 @@ namespace MouseService
         }
 
         /// <summary>
-        /// 读取鼠标按键状态(buffer[0]按键位0x01~0x10)，usb.Free()后结束
+        /// 读取鼠标按键状态(buffer[0]按键位0x01~0x10). Looks for the mouse, reads until a read
+        /// fails (unplugged, or freed by OnStop), frees it and looks again about once a second,
+        /// until OnStop.
         /// </summary>
         private void ReadMouseKey()
         {
             byte[] buffer = new byte[Command.MouseReadLen];
-            while (usb.ReadPipe(0x81, buffer, Command.MouseReadLen, out int transferred, IntPtr.Zero))
+            do
             {
-                byte changed = (byte)(buffer[0] ^ GlobalVariable.mouseDownFlag);
-                GlobalVariable.mouseDownFlag = buffer[0];
-                for (int i = 0; i < 5; i++)
+                lock (stopped)
                 {
-                    if ((changed & (1 << i)) != 0)
+                    LstK lst = new LstK(KLST_FLAG.NONE);
+                    usb = !stopped.WaitOne(0) && lst.FindByVidPid(0x093A, 0x2533, out KLST_DEVINFO_HANDLE devInfo) ? new UsbK(devInfo) : null;
+                    lst.Free();
+                }
+                while (usb != null && usb.ReadPipe(0x81, buffer, Command.MouseReadLen, out int transferred, IntPtr.Zero))
+                {
+                    byte changed = (byte)(buffer[0] ^ GlobalVariable.mouseDownFlag);
+                    GlobalVariable.mouseDownFlag = buffer[0];
+                    for (int i = 0; i < 5; i++)
                     {
-                        MouseKeyHandler(i, (buffer[0] & (1 << i)) != 0);
+                        if ((changed & (1 << i)) != 0)
+                        {
+                            MouseKeyHandler(i, (buffer[0] & (1 << i)) != 0);
+                        }
                     }
                 }
+                usb?.Free();
             }
+            while (!stopped.WaitOne(1000));
         }
 
         /// <summary>
