@@ -74,24 +74,28 @@ namespace DRARINIX
                     // The cached byte and the INI entry are updated whatever writeFlag holds. The
                     // INI stores the swatch name "34", not the byte that was written.
                     GlobalVariable.DPI1Color = writeData;
+                    set1 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "34");
                     break;
                 case 2:
                     writeData = (byte)(set2 & 0x0f | 0xb0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI2Color = writeData;
+                    set2 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "34");
                     break;
                 case 3:
                     writeData = (byte)(set3 & 0x0f | 0xb0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI3Color = writeData;
+                    set3 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "34");
                     break;
                 case 4:
                     writeData = (byte)(set4 & 0x0f | 0xb0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI4Color = writeData;
+                    set4 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "34");
                     break;
                 // For a stage outside 1–4 nothing is written or saved, but the sensor is still
@@ -155,6 +159,7 @@ namespace DRARINIX
                     writeData = (byte)(set1 & 0x0f | 0xc0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI1Color = writeData;
+                    set1 = writeData;
                     // The INI keeps the swatch name "41", not the written byte.
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "41");
                     break;
@@ -162,18 +167,21 @@ namespace DRARINIX
                     writeData = (byte)(set2 & 0x0f | 0xc0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI2Color = writeData;
+                    set2 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "41");
                     break;
                 case 3:
                     writeData = (byte)(set3 & 0x0f | 0xc0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI3Color = writeData;
+                    set3 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "41");
                     break;
                 case 4:
                     writeData = (byte)(set4 & 0x0f | 0xc0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI4Color = writeData;
+                    set4 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "41");
                     break;
                 default:
@@ -235,24 +243,28 @@ namespace DRARINIX
                     writeData = (byte)(set1 & 0x0f | 0xd0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI1Color = writeData;
+                    set1 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "42");
                     break;
                 case 2:
                     writeData = (byte)(set2 & 0x0f | 0xd0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI2Color = writeData;
+                    set2 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "42");
                     break;
                 case 3:
                     writeData = (byte)(set3 & 0x0f | 0xd0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI3Color = writeData;
+                    set3 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "42");
                     break;
                 case 4:
                     writeData = (byte)(set4 & 0x0f | 0xd0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI4Color = writeData;
+                    set4 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "42");
                     break;
                 default:
@@ -314,24 +326,28 @@ namespace DRARINIX
                     writeData = (byte)(set1 & 0x0f | 0xe0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI1Color = writeData;
+                    set1 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "43");
                     break;
                 case 2:
                     writeData = (byte)(set2 & 0x0f | 0xe0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI2Color = writeData;
+                    set2 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "43");
                     break;
                 case 3:
                     writeData = (byte)(set3 & 0x0f | 0xe0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI3Color = writeData;
+                    set3 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "43");
                     break;
                 case 4:
                     writeData = (byte)(set4 & 0x0f | 0xe0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI4Color = writeData;
+                    set4 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "43");
                     break;
                 default:
@@ -393,24 +409,28 @@ namespace DRARINIX
                     writeData = (byte)(set1 & 0x0f | 0xf0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI1Color = writeData;
+                    set1 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "44");
                     break;
                 case 2:
                     writeData = (byte)(set2 & 0x0f | 0xf0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI2Color = writeData;
+                    set2 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "44");
                     break;
                 case 3:
                     writeData = (byte)(set3 & 0x0f | 0xf0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI3Color = writeData;
+                    set3 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "44");
                     break;
                 case 4:
                     writeData = (byte)(set4 & 0x0f | 0xf0);
                     writeFlag = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, writeData);
                     GlobalVariable.DPI4Color = writeData;
+                    set4 = writeData;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "44");
                     break;
                 default:

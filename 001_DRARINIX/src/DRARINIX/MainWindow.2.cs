@@ -72,6 +72,7 @@ namespace DRARINIX {
                     // The in-memory copy keeps the whole register byte, including the low nibble
                     // taken from set1.
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     // The settings file receives the swatch number "13", not DataReg. So the saved
                     // entry holds only which swatch was chosen and does not carry the low nibble
                     // from set1.
@@ -85,12 +86,14 @@ namespace DRARINIX {
                     // Only DPI2Color changes, and the stored colours of the other three levels are
                     // left as they were.
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "13");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x20);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "13");
                     break;
                 case 4:
@@ -99,6 +102,7 @@ namespace DRARINIX {
                     // 0x07 | 0x20 = 0x27.
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "13");
                     break;
                 // Any other flag value writes no register and changes neither the stored colours
@@ -162,24 +166,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x30);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "14");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x30);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "14");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x30);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "14");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x30);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "14");
                     break;
                 default:
@@ -231,24 +239,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x40);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "21");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x40);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "21");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x40);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "21");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x40);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "21");
                     break;
                 default:
@@ -299,24 +311,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x50);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "22");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x50);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "22");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x50);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "22");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x50);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "22");
                     break;
                 default:
@@ -366,24 +382,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x60);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "23");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x60);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "23");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x60);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "23");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x60);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "23");
                     break;
                 default:
@@ -433,24 +453,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x70);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "24");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x70);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "24");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x70);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "24");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x70);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "24");
                     break;
                 default:
@@ -505,24 +529,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x80);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "31");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x80);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "31");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x80);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "31");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x80);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "31");
                     break;
                 default:
@@ -575,24 +603,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0x90);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "32");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0x90);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "32");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0x90);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "32");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0x90);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "32");
                     break;
                 default:
@@ -646,24 +678,28 @@ namespace DRARINIX {
                     DataReg = (byte)((set1 & 0x0F) | 0xA0);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI1Color = DataReg;
+                    set1 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "33");
                     break;
                 case 2:
                     DataReg = (byte)((set2 & 0x0F) | 0xA0);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI2Color = DataReg;
+                    set2 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "33");
                     break;
                 case 3:
                     DataReg = (byte)((set3 & 0x0F) | 0xA0);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI3Color = DataReg;
+                    set3 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "33");
                     break;
                 case 4:
                     DataReg = (byte)((set4 & 0x0F) | 0xA0);
                     ioResult = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, DataReg);
                     GlobalVariable.DPI4Color = DataReg;
+                    set4 = DataReg;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "33");
                     break;
                 default:

@@ -152,8 +152,10 @@ namespace DRARINIX
         /// </summary>
         private void ACanvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // Shared by all four DPI blocks. A block whose flag falls outside 1–16 writes whatever
-            // value this holds: 0, or the byte computed by an earlier block in the same call.
+            // Shared by all four DPI blocks. InitPerformancePage sets each flag to the level's own
+            // low nibble + 1, so a release without a drag writes the level's own byte back. A
+            // block whose flag falls outside 1–16 writes whatever value this holds: 0, or the
+            // byte computed by an earlier block in the same call.
             byte  byte_bank = 0;
 
             //DPI 1
@@ -230,6 +232,7 @@ namespace DRARINIX
 
                 bool aa = false;
                 aa = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, byte_bank);
+                set1 = byte_bank;
 
                 // The sensor is returned to bank 0 whatever the write returned.
                 aa = MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
@@ -304,6 +307,7 @@ namespace DRARINIX
 
                 bool aa = false;
                 aa = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, byte_bank);
+                set2 = byte_bank;
 
                 aa = MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
 
@@ -376,6 +380,7 @@ namespace DRARINIX
 
                 bool aa = false;
                 aa = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, byte_bank);
+                set3 = byte_bank;
 
                 aa = MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
 
@@ -448,6 +453,7 @@ namespace DRARINIX
 
                 bool aa = false;
                 aa = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, byte_bank);
+                set4 = byte_bank;
 
                 aa = MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
 

@@ -183,6 +183,7 @@ namespace DRARINIX
             // included, is stored in DPI1Color first.
             set1 = USBCTL.Read_Bank1_DPI1_Register(pkt, usb, transferred);
             GlobalVariable.DPI1Color = set1;
+            GlobalVariable.DPIArrow1MouseUpFlag = (byte)((set1 & 0x0f) + 1);
 
             // Steps are 200 apart starting at 200, so value = (nibble + 1) * 200, e.g. 0x05 gives
             // 1200 and 0x0f gives 3200. The mask limits the input to 0 to 15, and all sixteen
@@ -262,6 +263,7 @@ namespace DRARINIX
             // DPI2Color, and the row uses BImageProgress1 with 358.
             set2 = USBCTL.Read_Bank1_DPI2_Register(pkt, usb, transferred);
             GlobalVariable.DPI2Color = set2;
+            GlobalVariable.DPIArrow2MouseUpFlag = (byte)((set2 & 0x0f) + 1);
             // The mask keeps this switch to sixteen possible values, so one case always runs.
             switch (set2 & 0x0f)
             {
@@ -334,6 +336,7 @@ namespace DRARINIX
             // BImageProgress2 with 429.
             set3 = USBCTL.Read_Bank1_DPI3_Register(pkt, usb, transferred);
             GlobalVariable.DPI3Color = set3;
+            GlobalVariable.DPIArrow3MouseUpFlag = (byte)((set3 & 0x0f) + 1);
             // The mask keeps this switch to sixteen possible values, so one case always runs.
             switch (set3 & 0x0f)
             {
@@ -406,6 +409,7 @@ namespace DRARINIX
             // BImageProgress3 with 500, the last step of 71.
             set4 = USBCTL.Read_Bank1_DPI4_Register(pkt, usb, transferred);
             GlobalVariable.DPI4Color = set4;
+            GlobalVariable.DPIArrow4MouseUpFlag = (byte)((set4 & 0x0f) + 1);
             // The mask keeps this switch to sixteen possible values, so one case always runs.
             switch (set4 & 0x0f)
             {

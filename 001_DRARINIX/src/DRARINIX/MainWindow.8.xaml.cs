@@ -210,14 +210,12 @@ namespace DRARINIX
             HTBkDownload.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.ShowPageHDownAndSupportColorA, GlobalVariable.ShowPageHDownAndSupportColorR,
                 GlobalVariable.ShowPageHDownAndSupportColorG, GlobalVariable.ShowPageHDownAndSupportColorB));
             HTBkDownload.Text = GlobalVariable.ShowPageHDownDrivernStr;
-            // The download and support labels get their text and colour here but stay collapsed,
-            // so they do not appear when this page opens.
-            HTBkDownload.Visibility = Visibility.Collapsed;
+            HTBkDownload.Visibility = Visibility.Visible;
 
             HTBkSupport.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.ShowPageHDownAndSupportColorA, GlobalVariable.ShowPageHDownAndSupportColorR,
                  GlobalVariable.ShowPageHDownAndSupportColorG, GlobalVariable.ShowPageHDownAndSupportColorB));
             HTBkSupport.Text = GlobalVariable.ShowPageHSupportStr;
-            HTBkSupport.Visibility = Visibility.Collapsed;
+            HTBkSupport.Visibility = Visibility.Visible;
 
             HTBkSet.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.DefaultWhiteColorA, GlobalVariable.DefaultWhiteColorR,
                 GlobalVariable.DefaultWhiteColorG, GlobalVariable.DefaultWhiteColorB));

@@ -372,8 +372,9 @@ namespace DRARINIX
             rTimer.Stop();
             //**********12-03-30 for write rate to mouse**********
             bool status;
-            // Sequence: sensor mode, write protection off, bank 1, then the rate register. Write
-            // protection is turned back on, and sensor mode left, only in the close handler.
+            // Sequence: sensor mode, write protection off, bank 1, the rate register, then back to
+            // bank 0 before the timer restarts. Write protection is turned back on, and sensor
+            // mode left, only in the close handler.
             status = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
             status = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             status = USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);            
@@ -382,6 +383,7 @@ namespace DRARINIX
                 usb,
                 transferred,
                 194);
+            status = USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
             // The settings file stores the rate in hertz ("125"), while the device receives the
@@ -432,6 +434,7 @@ namespace DRARINIX
                 usb,
                 transferred,
                 130);
+            status = USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
             // Stored in hertz; the device got register value 130.
@@ -481,6 +484,7 @@ namespace DRARINIX
                 usb,
                 transferred,
                 66);
+            status = USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
             // Stored in hertz; the device got register value 66.
@@ -531,6 +535,7 @@ namespace DRARINIX
                 usb,
                 transferred,
                 2);
+            status = USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
             //**********12-03-30 for write rate to mouse**********
             rTimer.Start();
             // Stored in hertz; the device got register value 2.

@@ -453,26 +453,30 @@ namespace DRARINIX
                     s = (byte)(set1 & 0x0f | 0x00);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI1Color = s;
+                    set1 = s;
                     // The ini stores the button number "11", not the byte that was written. The
-                    // byte itself is kept only in GlobalVariable.DPI1Color.
+                    // byte itself is kept in GlobalVariable.DPI1Color and set1.
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "11");
                     break;
                 case 2:
                     s = (byte)(set2 & 0x0f | 0x00);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI2Color = s;
+                    set2 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "11");
                     break;
                 case 3:
                     s = (byte)(set3 & 0x0f | 0x00);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI3Color = s;
+                    set3 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "11");
                     break;
                 case 4:
                     s = (byte)(set4 & 0x0f | 0x00);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI4Color = s;
+                    set4 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "11");
                     break;
                 default:
@@ -542,24 +546,28 @@ namespace DRARINIX
                     s = (byte)(set1 & 0x0f | 0x10);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI1Color = s;
+                    set1 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI1Color", "12");
                     break;
                 case 2:
                     s = (byte)(set2 & 0x0f | 0x10);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI2_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI2Color = s;
+                    set2 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI2Color", "12");
                     break;
                 case 3:
                     s = (byte)(set3 & 0x0f | 0x10);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI3_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI3Color = s;
+                    set3 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI3Color", "12");
                     break;
                 case 4:
                     s = (byte)(set4 & 0x0f | 0x10);
                     j = MyUSBControl.USBCTL.Write_Bank1_DPI4_Register(pkt, usb, transferred, s);
                     GlobalVariable.DPI4Color = s;
+                    set4 = s;
                     IniFile.INI.WriteServiceIni("Configure5", "DPI4Color", "12");
                     break;
                 default:
