@@ -96,10 +96,10 @@ namespace Tests
         }
 
         [Fact]
-        public void MacroPlaysCtrlCWithCtrlHeld()
+        public void MacroPlaysCtrlCWithCtrlHeldAsOftenAsItsCycleCount()
         {
-            // Macro 0 recorded as Left Ctrl down, C down, C up, Left Ctrl up, assigned to key 1
-            // (_DRARINIX/MainWindow.6.xaml.cs).
+            // Macro 0 recorded as Left Ctrl down, C down, C up, Left Ctrl up, with cycle count 2,
+            // assigned to key 1 (_DRARINIX/MainWindow.6.xaml.cs).
             CfgStruct cfg = new CfgStruct();
             cfg.function[(int)KeyIndex.e_Key1] = (byte)FunctionName.e_Macro;
             cfg.data[44] = MyCommand.Command.MacroReserve;
@@ -108,17 +108,18 @@ namespace Tests
             cfg.data[47] = 0;
             MacroStruct[] m = NoMacros();
             Macro1Struct header = new Macro1Struct();
-            m[0] = new MacroStruct { start = header.start, num = 0, len = header.len, mode = header.mode, type = header.type, count = 1 };
+            m[0] = new MacroStruct { start = header.start, num = 0, len = header.len, mode = header.mode, type = header.type, count = 2 };
             new byte[] { 0x80, 0x01, 0x00, 0, 0, 0x80, 0x00, 0x06, 0, 0, 0x08, 0x00, 0x06, 0, 0, 0x08, 0x01, 0x00, 0, 0 }.CopyTo(m[0].data, 0);
             Assert.Equal("", Send(cfg, m));
 
-            Assert.Equal(new[] {
+            string[] once = {
                 "keyboard 01 00 00 00 00 00 00",
                 "keyboard 01 00 06 00 00 00 00",
                 "keyboard 00 00 00 00 00 00 00",
                 "keyboard 00 00 00 00 00 00 00",
                 "keyboard 00 00 00 00 00 00 00",
-                "mouse 00 00 00 00 00 00 00 00" }, service.Click(0x01, 6));
+                "mouse 00 00 00 00 00 00 00 00" };
+            Assert.Equal(once.Concat(once), service.Click(0x01, 13));
         }
 
         [Fact]

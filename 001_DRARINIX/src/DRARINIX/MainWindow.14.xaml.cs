@@ -144,6 +144,52 @@ namespace DRARINIX
         }
         #endregion
 
+        #region ----CTBxInputDefaultDelay----
+        /// <summary>
+        /// Only the top-row digit keys and the keypad digit keys get through, as in the cycle-count
+        /// box.
+        /// </summary>
+        private void CTBxInputDefaultDelay_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+            if ((e.Key >= Key.D0 && e.Key <= Key.D9) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9))
+            {
+                e.Handled = false;
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+        #endregion
+
+        #region ----CTBxInputDefaultDelay----
+        /// <summary>
+        /// Keeps the default delay at most 255 while the user types. An emptied box is refilled
+        /// with 10 by xTimer.
+        /// </summary>
+        private void CTBxInputDefaultDelay_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
+        {
+            // Records 1 for this box, so xTimer refills it when it is emptied.
+            GlobalVariable.ChoiceTbxSelect = 1;
+            if (CTBxInputDefaultDelay.Text == "")
+            {
+                xTimer.Start();
+                return;
+            }
+            else
+            {
+                int mDefaultDelay;
+                string str = CTBxInputDefaultDelay.Text;
+                mDefaultDelay = int.Parse(str);
+                if (mDefaultDelay > GlobalVariable.maxInputDefaultDelayInt)
+                {
+                    CTBxInputDefaultDelay.Text = GlobalVariable.maxInputDefaultDelayStr;
+                    CTBxInputDefaultDelay.Select(CTBxInputDefaultDelay.Text.Length, 0);
+                }
+            }
+        }
+        #endregion
+
         #region ----CTBxInputCycleCount----
         /// <summary>
         /// Only the top-row digit keys and the keypad digit keys get through. Every other key is
@@ -164,7 +210,8 @@ namespace DRARINIX
 
         #region ----CTBxInputCycleCount----
         /// <summary>
-        /// Keeps the repeat count within 0 to 255 while the user types.
+        /// Keeps the repeat count within 0 to 255 while the user types, and stores it as the
+        /// chosen macro's LoopCount.
         /// </summary>
         private void CTBxInputCycleCount_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
         {
@@ -191,6 +238,18 @@ namespace DRARINIX
                     CTBxInputCycleCount.Text = "255";
                     // Replacing Text moves the caret, so it is put back after the last digit.
                     CTBxInputCycleCount.Select(CTBxInputCycleCount.Text.Length, 0);
+                }
+                // The count goes to the macro shown in CTBkChoiceMacro, which is then converted and
+                // sent as after every other edit. With no macro chosen nothing is stored.
+                for (int i = 0; i < 20; i++)
+                {
+                    if (CTBkChoiceMacro.Text == GlobalVariable.macroNameStr[i])
+                    {
+                        GlobalVariable.LoopCount[i] = CTBxInputCycleCount.Text;
+                        MacroDataProcess.ArrayDataToMacroData(i);
+                        Send_Macro_Data(i);
+                        break;
+                    }
                 }
             }
         }

@@ -782,12 +782,14 @@ namespace DRARINIX
             int index = 0;
             //宏信息列表目前可以显示的宏行数目
             int count = 0;
+            //先清空宏
+            this.CListboxMacroList.Items.Clear();
             //将宏信息列表显示出来
             for (int i = 0; i < 20; i++)
             {
 
-                // Counts the slots already in use before this click claims one. Items are inserted
-                // without clearing the list first.
+                // Counts the slots already in use before this click claims one, and lists them
+                // afresh, as the choose handler does.
                 if (GlobalVariable.isNewMacro[i] == true)
                 {
                     count = count + 1;

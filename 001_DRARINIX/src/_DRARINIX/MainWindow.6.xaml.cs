@@ -27,6 +27,17 @@ namespace DRARINIX
             // configuration below is still sent unchanged and the menu closed.
             if (macroIndex > (-1))
             {
+                // The list holds only the used slots, so the macro is the slot whose name is the
+                // selected entry's text (its 37-character ListBoxItem prefix removed).
+                string name = AListBoxMacroMenuMacro.Items[macroIndex].ToString().Remove(0, 37);
+                for (int j = 0; j < 20; j++)
+                {
+                    if (name == GlobalVariable.macroNameStr[j])
+                    {
+                        macroIndex = j;
+                        break;
+                    }
+                }
                 switch (GlobalVariable.choiceKeyFlag)
                 {
                     // Each key owns four bytes of cfgStruct.data: two MacroReserve bytes, then

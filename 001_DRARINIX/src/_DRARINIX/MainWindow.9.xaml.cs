@@ -42,7 +42,7 @@ namespace DRARINIX
                 }
             }
 
-            CListboxMacroList.SelectedIndex = moreMacro; // 設定巨集路徑選單使用巨集編號索引值
+            CListboxMacroList.SelectedIndex = MacroListIndex(GlobalVariable.macroNameStr[moreMacro]); // 設定巨集路徑選單使用巨集名稱的項目
             // Reading SelectedIndex back from the list box, rather than using moreMacro, lets the
             // list box itself report -1 when it has no entry to select.
             index = CListboxMacroList.SelectedIndex;     // 檢測巨集路徑選單選擇項目
@@ -500,9 +500,9 @@ namespace DRARINIX
                 }
             }
 
-            // The macro list selection is forced to the macro found by name, again falling back to
-            // index 0.
-            CListboxMacroList.SelectedIndex = moreMacro; // 設定巨集路徑選單使用巨集編號索引值
+            // The macro list selection is forced to the entry named after the macro found by name,
+            // again falling back to macro 0.
+            CListboxMacroList.SelectedIndex = MacroListIndex(GlobalVariable.macroNameStr[moreMacro]); // 設定巨集路徑選單使用巨集名稱的項目
             index = CListboxMacroList.SelectedIndex;     // 檢測巨集路徑選單選擇項目
 
             if (index > -1)

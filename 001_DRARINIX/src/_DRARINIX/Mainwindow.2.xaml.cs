@@ -350,9 +350,18 @@ namespace DRARINIX
             CTBkChoiceNonDelayMode.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCSMacroModeColorA, GlobalVariable.PageCSMacroModeColorR, GlobalVariable.PageCSMacroModeColorG, GlobalVariable.PageCSMacroModeColorB));
             CTBxInputCycleCount.Visibility = Visibility.Visible;
             CTBxInputCycleCount.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCMacroDefaultDelayAndCycleCountColorA, GlobalVariable.PageCMacroDefaultDelayAndCycleCountColorR, GlobalVariable.PageCMacroDefaultDelayAndCycleCountColorG, GlobalVariable.PageCMacroDefaultDelayAndCycleCountColorB));
-            // The cycle count is reset to 1 whenever this page is set up, whatever was entered
-            // before.
-            CTBxInputCycleCount.Text = "1";
+            // The box shows the stored cycle count of the macro in CTBkChoiceMacro, or 1 with none
+            // chosen. It is read before Text is set, since setting Text stores it into that macro.
+            string cycleCount = "1";
+            for (int i = 0; i < 20; i++)
+            {
+                if (CTBkChoiceMacro.Text == GlobalVariable.macroNameStr[i])
+                {
+                    cycleCount = GlobalVariable.LoopCount[i];
+                    break;
+                }
+            }
+            CTBxInputCycleCount.Text = cycleCount;
             CTBkChoiceMouseEvent.Visibility = Visibility.Visible;
 
             CTBkMacroItemUpMove.Visibility = Visibility.Visible;
@@ -364,6 +373,7 @@ namespace DRARINIX
             CTBkMacroItemDownMove.Visibility = Visibility.Visible;
             CTBkMacroItemDownMove.Text = GlobalVariable.MacroItemDownMoveStr;
             CTBkMacroItemDownMove.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCMacroItemHandleColorA, GlobalVariable.PageCMacroItemHandleColorR, GlobalVariable.PageCMacroItemHandleColorG, GlobalVariable.PageCMacroItemHandleColorB));
+            CTBkMacroMoreChoice.Visibility = Visibility.Visible;
             CTBkMacroMoreChoice.Text = GlobalVariable.MacroMoreChoiceStr;
             CTBkMacroMoreChoice.Foreground = new SolidColorBrush(Color.FromArgb(GlobalVariable.PageCMacroItemHandleColorA, GlobalVariable.PageCMacroItemHandleColorR, GlobalVariable.PageCMacroItemHandleColorG, GlobalVariable.PageCMacroItemHandleColorB));
 
