@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ServiceProcess;
 using System.Windows;
 using System.Windows.Controls;
@@ -291,7 +292,7 @@ namespace DRARINIX
             {
                 int num = 0;
                 string numStr = ATBxFireKeyMenuSpeed.Text;
-                num = Int32.Parse(numStr);
+                if (!Int32.TryParse(numStr, NumberStyles.None, CultureInfo.InvariantCulture, out num)) { ATBxFireKeyMenuSpeed.Text = ""; return; }
                 if (num > 255) { ATBxFireKeyMenuSpeed.Text = "255"; }
             }
         }
@@ -318,7 +319,7 @@ namespace DRARINIX
             {
                 int num = 0;
                 string numStr = ATBxFireKeyMenuCount.Text;
-                num = Int32.Parse(numStr);
+                if (!Int32.TryParse(numStr, NumberStyles.None, CultureInfo.InvariantCulture, out num)) { ATBxFireKeyMenuCount.Text = ""; return; }
                 if (num > 255) { ATBxFireKeyMenuCount.Text = "255"; }
             }
         }
