@@ -180,7 +180,13 @@ namespace DRARINIX
             {
                 int mDefaultDelay;
                 string str = CTBxInputDefaultDelay.Text;
-                mDefaultDelay = int.Parse(str);
+                // Text that is not a number, such as a digit key typed with Shift, is cleared, so
+                // xTimer refills the box and no such delay reaches a macro step.
+                if (!int.TryParse(str, out mDefaultDelay))
+                {
+                    CTBxInputDefaultDelay.Text = "";
+                    return;
+                }
                 if (mDefaultDelay > GlobalVariable.maxInputDefaultDelayInt)
                 {
                     CTBxInputDefaultDelay.Text = GlobalVariable.maxInputDefaultDelayStr;
@@ -218,8 +224,8 @@ namespace DRARINIX
             // Records 2 for this box before the empty check, so it is set even when the text is
             // cleared.
             GlobalVariable.ChoiceTbxSelect = 2;
-            // Empty text is not parsed, because int.Parse on an empty string throws. The timer is
-            // started and the handler returns.
+            // Empty text is not parsed, and text that does not parse is left as it is. For empty
+            // text the timer is started and the handler returns.
             if (CTBxInputCycleCount.Text == "")
             {
                 xTimer.Start();
@@ -229,7 +235,10 @@ namespace DRARINIX
             {
                 int mCycleCount;
                 string str = CTBxInputCycleCount.Text;
-                mCycleCount = int.Parse(str);
+                if (!int.TryParse(str, out mCycleCount))
+                {
+                    return;
+                }
                 // Anything above 255 is clamped. For example, typing "300" leaves "255". Writing
                 // Text raises TextChanged again, but the second pass reads 255 and does not clamp,
                 // so the handler does not loop.
