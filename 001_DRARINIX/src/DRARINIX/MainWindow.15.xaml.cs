@@ -313,6 +313,9 @@ namespace DRARINIX
             pkt.Index = 0x2009;
             pkt.Length = 0x0;
             res = usb.ControlTransfer(pkt, IntPtr.Zero, 0, out transferred, IntPtr.Zero);
+            USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
+            USBCTL.Enable_Write_Protect(pkt, usb, transferred);
+            USBCTL.Exit_Sensor_Mode(pkt, usb, transferred);
 
             INI.WriteServiceIni("Configure1", "key1", "Left Button");
             INI.WriteServiceIni("Configure1", "key2", "Right Button");
@@ -469,7 +472,15 @@ namespace DRARINIX
         private void CheckServiceTimer_Tick(object sender, EventArgs e)
         {
             CheckServiceTimer.Stop();
-            sc = getStatus();
+            try
+            {
+                sc = getStatus();
+            }
+            catch (Exception)
+            {
+                CheckServiceTimer.Start();
+                return;
+            }
             if (sc.Status.Equals(ServiceControllerStatus.Stopped))
             {
                 // 启动服务
