@@ -31,16 +31,27 @@ namespace DRARINIX
             // New arrow left = current left + pointer travel. For example, an arrow at 600 with
             // the pointer moved 7 to the right gives 607.
             start_x = Canvas.GetLeft(image) + left_distant;
-            // At or past either end the arrow is pinned to the end, and the speed, text and bar
-            // are not touched in this call. The saved speed therefore stays at whatever band was
-            // last crossed.
+            // At or past either end the arrow is pinned to the end, and the speed, saved value,
+            // text and bar are set to that end's values.
             if (start_x <= 542)
             {
                 start_x = 542;
+                GlobalVariable.DPIGearData = 200;
+                GlobalVariable.DPIArrow2MouseUpFlag = 1;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI2Speed", "200");
+                BTBkDPI2Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress1.Width = 0;
+                BImageProgress1.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 358, 1, 14);
             }
             else if (start_x >= 763)
             {
                 start_x = 763;
+                GlobalVariable.DPIGearData = 3200;
+                GlobalVariable.DPIArrow2MouseUpFlag = 16;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI2Speed", "3200");
+                BTBkDPI2Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress1.Width = 763 - 542;
+                BImageProgress1.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 358, 763 - 542 + 1, 14);
             }
             else
             {
@@ -191,10 +202,22 @@ namespace DRARINIX
             if (start_x <= 542)
             {
                 start_x = 542;
+                GlobalVariable.DPIGearData = 200;
+                GlobalVariable.DPIArrow3MouseUpFlag = 1;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI3Speed", "200");
+                this.BTBkDPI3Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress2.Width = 0;
+                BImageProgress2.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 429, 1, 14);
             }
             else if (start_x >= 763)
             {
                 start_x = 763;
+                GlobalVariable.DPIGearData = 3200;
+                GlobalVariable.DPIArrow3MouseUpFlag = 16;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI3Speed", "3200");
+                this.BTBkDPI3Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress2.Width = 763 - 542;
+                BImageProgress2.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 429, 763 - 542 + 1, 14);
             }
             else
             {
@@ -324,10 +347,22 @@ namespace DRARINIX
             if (start_x <= 542)
             {
                 start_x = 542;
+                GlobalVariable.DPIGearData = 200;
+                GlobalVariable.DPIArrow4MouseUpFlag = 1;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI4Speed", "200");
+                this.BTBkDPI4Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress3.Width = 0;
+                BImageProgress3.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 500, 1, 14);
             }
             else if (start_x >= 763)
             {
                 start_x = 763;
+                GlobalVariable.DPIGearData = 3200;
+                GlobalVariable.DPIArrow4MouseUpFlag = 16;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI4Speed", "3200");
+                this.BTBkDPI4Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress3.Width = 763 - 542;
+                BImageProgress3.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 500, 763 - 542 + 1, 14);
             }
             else
             {
