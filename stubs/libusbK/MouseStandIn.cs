@@ -99,7 +99,7 @@ namespace libusbK
         /// Answers a vendor request on endpoint 0. Request 0x01 with Value 0 enters sensor mode and
         /// 0x06 leaves it. Request 0x01 with Value 0x0100 accesses the register in the low byte of
         /// Index in the current bank: 0x40 writes the high byte of Index, 0xC0 reads one byte into
-        /// buffer.
+        /// buffer when the setup packet's Length asks for at least one.
         /// </summary>
         internal static bool Control(WINUSB_SETUP_PACKET pkt, IntPtr buffer, int bufferLength, out int transferred)
         {
@@ -109,7 +109,7 @@ namespace libusbK
             if (pkt.Request != 0x01 || pkt.Value != 0x0100)
                 return false;
             byte reg = (byte)pkt.Index;
-            if (pkt.RequestType == 0xC0 && bufferLength >= 1)
+            if (pkt.RequestType == 0xC0 && pkt.Length >= 1 && bufferLength >= 1)
             {
                 Marshal.WriteByte(buffer, registers[bank, reg]);
                 transferred = 1;

@@ -50,7 +50,7 @@ namespace MyUSBControl
         private const ushort EnterSensorLength = 0x0000;
         private const ushort ExitSensorLength = 0x0000;
         private const ushort WriteRegisterLength = 0x0000;
-        private const ushort ReadRegisterLength = 0x0000;
+        private const ushort ReadRegisterLength = 0x0001;
         #endregion
         #region Register index define
         /// <summary>
@@ -308,6 +308,18 @@ namespace MyUSBControl
             }
         }
         #endregion
+        private static bool ReadControlTransfer(libusbK.WINUSB_SETUP_PACKET pkt, UsbK usb, byte[] buffer, out int transferred)
+        {
+            GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+            try
+            {
+                return usb.ControlTransfer(pkt, handle.AddrOfPinnedObject(), buffer.Length, out transferred, IntPtr.Zero);
+            }
+            finally
+            {
+                handle.Free();
+            }
+        }
         #region Get DPI Gear Index
         /// <summary>
         /// Only the low nibble is returned, so a raw 0x23 gives 3. A failed transfer also returns
@@ -323,10 +335,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | ReadDPIGearReg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -356,10 +368,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | ReadDPIGearReg);
-            pkt.Length =0;
+            pkt.Length =ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -384,10 +396,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | ReadDPIGearReg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -413,10 +425,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | ReadDPIGearReg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -438,10 +450,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | DPI2Reg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -463,10 +475,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | DPI3Reg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -488,10 +500,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | DPI4Reg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -519,10 +531,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | SensorCPISel);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -583,10 +595,10 @@ namespace MyUSBControl
             pkt.Request = ReadRegisterRequest;
             pkt.Value = ReadRegisterValue;
             pkt.Index = (ushort)((readRegValue << 8) | RGBModeReg);
-            pkt.Length = 0;
+            pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -613,7 +625,7 @@ namespace MyUSBControl
             pkt.Length =ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -1014,7 +1026,7 @@ namespace MyUSBControl
             pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -1045,7 +1057,7 @@ namespace MyUSBControl
             pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
             if (bResult)
@@ -1072,7 +1084,7 @@ namespace MyUSBControl
             pkt.Length = ReadRegisterLength;
 
 
-            bResult = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0), 1, out transferred, IntPtr.Zero);
+            bResult = ReadControlTransfer(pkt, usb, buffer, out transferred);
 
 
 
