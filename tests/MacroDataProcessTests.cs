@@ -45,6 +45,19 @@ namespace Tests
                 Enumerable.Range(0, 7).Select(i => GlobalVariable.macroKeyPressStr[18, i]));
         }
 
+        [Fact]
+        public void FourthAndFifthButtonStepsLoadBackAsSteps()
+        {
+            string[] steps = { "se.png" + GlobalVariable.macroKeyPressMouse4KeyDown, "ck.png10 ms", "se.png" + GlobalVariable.macroKeyPressMouse4KeyUp, "ck.png10 ms",
+                "se.png" + GlobalVariable.macroKeyPressMouse5KeyDown, "ck.png10 ms", "se.png" + GlobalVariable.macroKeyPressMouse5KeyUp, null };
+            byte[] data = Encode(16, steps);
+
+            for (int i = 0; i < 256; i++)
+                GlobalVariable.macroKeyPressStr[15, i] = null;
+            MacroDataProcess.ArrayDataToListBox(15, data);
+            Assert.Equal(steps, Enumerable.Range(0, 8).Select(i => GlobalVariable.macroKeyPressStr[15, i]));
+        }
+
         // The middle-click insert needs a WPF window to run, so its rows are read from the handler
         // itself and encoded as the handler does.
         [Fact]

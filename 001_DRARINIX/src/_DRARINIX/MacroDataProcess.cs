@@ -509,6 +509,16 @@ namespace DRARINIX
                         GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouseWheelDown;
                         a2++;
                     }
+                    if (data[a1 + 2] == 8)
+                    {
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "4键按下";
+                        a2++;
+                    }
+                    if (data[a1 + 2] == 16)
+                    {
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "5键按下";
+                        a2++;
+                    }
                     GlobalVariable.macroKeyPressStr[index, a2] = "ck.png" + c + " ms";
                 }
                 if (data[a1] == 1)
@@ -526,6 +536,16 @@ namespace DRARINIX
                     if (data[a1 + 2] == 4)
                     {
                         GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouseWheelUp;
+                        a2++;
+                    }
+                    if (data[a1 + 2] == 8)
+                    {
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "4键抬起";
+                        a2++;
+                    }
+                    if (data[a1 + 2] == 16)
+                    {
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "5键盘抬起";
                         a2++;
                     }
                     GlobalVariable.macroKeyPressStr[index, a2] = "ck.png" + c + " ms";
