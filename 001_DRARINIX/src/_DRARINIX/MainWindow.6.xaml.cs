@@ -314,6 +314,7 @@ namespace DRARINIX
             InitAdvancePage();
             ExitPerformanecePage();
             ExitMacroMenu();
+            ExitMacroPage();
         }
 
         private void BTBkMacro_MouseEnter(object sender, MouseEventArgs e)
