@@ -626,14 +626,26 @@ namespace DRARINIX
             double offset = e.GetPosition(null).X - DPIArrow1Point.X;
             double current = Canvas.GetLeft(image) + offset;
             // At or past either end the arrow is pinned and the else branch is skipped.
-            // DPIGearData, the text and the bar then keep their last values.
+            // DPIGearData, the flag, the INI entry, the text and the bar get that end's values.
             if (current <= 542)
             {
                 current = 542;
+                GlobalVariable.DPIGearData = 200;
+                GlobalVariable.DPIArrow1MouseUpFlag = 1;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI1Speed", "200");
+                BTBkDPI1Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress.Width = 0;
+                BImageProgress.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 287, 1, 14);
             }
             else if (current >= 763)
             {
                 current = 763;
+                GlobalVariable.DPIGearData = 3200;
+                GlobalVariable.DPIArrow1MouseUpFlag = 16;
+                IniFile.INI.WriteServiceIni("Configure5", "DPI1Speed", "3200");
+                BTBkDPI1Data.Text = GlobalVariable.DPIGearData.ToString();
+                BImageProgress.Width = 763 - 542;
+                BImageProgress.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 287, 763 - 542 + 1, 14);
             }
             else
             {
