@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using System.Runtime.InteropServices;
 using MyUSBControl;
 
 namespace DRARINIX
@@ -35,14 +34,11 @@ namespace DRARINIX
             pkt.Request     = 1;
             pkt.Value       = 0x100;
             pkt.Index       = 2;
-            pkt.Length      = 0;
+            pkt.Length      = 1;
 
-            // UnsafeAddrOfPinnedArrayElement only computes the address of data[0]; it does not pin
-            // the array. data must stay pinned for as long as the transfer writes through this
-            // pointer, or the garbage collector could move the array while the transfer is in
-            // progress. The buffer length given here is 1, so data must hold at least one element,
-            // and only data[0] is read afterwards.
-            bool result = usb.ControlTransfer(pkt, Marshal.UnsafeAddrOfPinnedArrayElement(data, 0), 1, out transferred, IntPtr.Zero);
+            // The one-byte reply is read into data, which stays pinned during the transfer. Only
+            // data[0] is read afterwards.
+            bool result = USBCTL.ReadControlTransfer(pkt, usb, data, out transferred);
                 
             // On a failed transfer every branch below is skipped. The markers, text colours,
             // swatches and ChoiceDPIGearFlag stay exactly as the last good poll left them, and no

@@ -308,7 +308,7 @@ namespace MyUSBControl
             }
         }
         #endregion
-        private static bool ReadControlTransfer(libusbK.WINUSB_SETUP_PACKET pkt, UsbK usb, byte[] buffer, out int transferred)
+        public static bool ReadControlTransfer(libusbK.WINUSB_SETUP_PACKET pkt, UsbK usb, byte[] buffer, out int transferred)
         {
             GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
             try
