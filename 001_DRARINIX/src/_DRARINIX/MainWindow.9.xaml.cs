@@ -558,8 +558,10 @@ namespace DRARINIX
                         }
                         break;
                     case 2:     // 修改巨集路徑選單巨集間隔時間
-                        // An empty delay leaves the step unchanged.
-                        if (CTBxRenameOrTime.Text == "")
+                        // An empty delay, or one that is not a number of at most 65535 such as a
+                        // digit key typed with Shift, leaves the step unchanged.
+                        ushort delay;
+                        if (!ushort.TryParse(CTBxRenameOrTime.Text, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out delay))
                         {
                             ExitRenameOrTimeMenu();
                         }
