@@ -596,7 +596,7 @@ namespace DRARINIX
             // Unlike the media actions, the resolution button is written straight to the device
             // register and is never passed through SendDataToService. Here 225 goes with the
             // "Forward" text saved below.
-            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 225);
+            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsFront);
 
 
             // Switching back to bank 0 is the last device step in every resolution handler, so the
@@ -616,7 +616,7 @@ namespace DRARINIX
 
             // CPIKeyFunc keeps the value just written to the register (225 here). It must stay
             // equal to that write and to the key6 text saved next.
-            GlobalVariable.CPIKeyFunc = 225;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsFront;
 
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Forward");
@@ -670,7 +670,7 @@ namespace DRARINIX
 
             // 224 goes with Parent6KeyMenu[1] and the "Backward" text, and CPIKeyFunc below must
             // repeat it.
-            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 224);
+            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsBack);
 
 
             MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
@@ -688,7 +688,7 @@ namespace DRARINIX
             GlobalVariable.KeyStr[5] = GlobalVariable.Parent6KeyMenu[1];
 
 
-            GlobalVariable.CPIKeyFunc = 224;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsBack;
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Backward");
         }
 
@@ -735,7 +735,7 @@ namespace DRARINIX
             result = MyUSBControl.USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             MyUSBControl.USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
 
-            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 229);
+            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsDoubleClick);
 
 
             MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
@@ -749,7 +749,7 @@ namespace DRARINIX
 
 
             // 229 must match the register value written above.
-            GlobalVariable.CPIKeyFunc = 229;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsDoubleClick;
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Double click");
 
         }
@@ -797,7 +797,7 @@ namespace DRARINIX
             result = MyUSBControl.USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             MyUSBControl.USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
 
-            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 231);
+            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsRGB);
 
 
             MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
@@ -811,7 +811,7 @@ namespace DRARINIX
 
 
             // 231 must match the register value written above.
-            GlobalVariable.CPIKeyFunc = 231;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsRGB;
 
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "RGB switch");
@@ -863,7 +863,7 @@ namespace DRARINIX
             result = MyUSBControl.USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             MyUSBControl.USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
 
-            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 228);
+            result = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsBrowse);
 
 
             MyUSBControl.USBCTL.Enter_Sensor_Bank0(pkt, usb, transferred);
@@ -876,7 +876,7 @@ namespace DRARINIX
 
 
             // 228 must match the register value written above.
-            GlobalVariable.CPIKeyFunc = 228;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsBrowse;
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Browser");
 
         }

@@ -218,10 +218,10 @@ namespace DRARINIX
             res = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
             res = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
-            res = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 232 /*设为灯光关电池格式*/);
+            res = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsCPISW /*设为灯光关电池格式*/);
             ATBkCPIKey.Text = GlobalVariable.CPI6KeyMenu[1];
             GlobalVariable.KeyStr[5] = GlobalVariable.CPI6KeyMenu[1];
-            GlobalVariable.CPIKeyFunc = 232;//Fn键设为灯光关电池格式
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsCPISW;//Fn键设为灯光关电池格式
             res = USBCTL.Write_Bank1_RGB_LED_Breath_And_Segment_Cycle_Register(pkt, usb, transferred);
             set1 = 0x03;
             res = USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, set1);
@@ -299,9 +299,9 @@ namespace DRARINIX
             res = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
             res = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
-            if (GlobalVariable.RateData != 0x03)
+            if (GlobalVariable.RateData != GlobalVariable.Rate500)
             {
-                GlobalVariable.RateData = 0x03;
+                GlobalVariable.RateData = GlobalVariable.Rate500;
                 rate = 0x42;
                 res = USBCTL.Write_Bank1_Rate_Fun_Register(pkt, usb, transferred, 0x42);
             }

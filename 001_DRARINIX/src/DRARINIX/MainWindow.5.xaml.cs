@@ -858,14 +858,14 @@ namespace DRARINIX
              // Because this method sets up controls, that is the UI thread, so rTimer_Tick runs
              // there every 200 ms once started.
              rTimer = new DispatcherTimer();
-             rTimer.Interval = TimeSpan.FromMilliseconds(200);
+             rTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.rTimerDelay);
              rTimer.Tick += new EventHandler(rTimer_Tick);
              rTimer.Start();
 
              // nTimer is given a 3000 ms interval and its handler here, but this method does not
              // start it.
              nTimer = new DispatcherTimer();
-             nTimer.Interval = TimeSpan.FromMilliseconds(3000);
+             nTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.nTimerDelay);
              nTimer.Tick += new EventHandler(nTimer_Tick);
              
         }

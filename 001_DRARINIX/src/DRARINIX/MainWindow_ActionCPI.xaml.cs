@@ -195,7 +195,7 @@ namespace DRARINIX
             Flag = USBCTL.Enter_Sensor_Mode(pkt, usb, transferred);
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xE6);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsSniper);
             if (Flag)
             {
             }
@@ -211,7 +211,7 @@ namespace DRARINIX
             // Reordering that array would change which text this handler shows.
             ATBkCPIKey.Text = GlobalVariable.CPI6KeyMenu[0];
             GlobalVariable.KeyStr[5] = GlobalVariable.CPI6KeyMenu[0];
-            GlobalVariable.CPIKeyFunc = 0xE6;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsSniper;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Sniper");
         }
@@ -236,7 +236,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // The cycling function uses 0xE8, and the same byte is kept in CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xE8);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsCPISW);
             if (Flag)
             {
             }
@@ -249,7 +249,7 @@ namespace DRARINIX
             // The cycling entry is the second item of the CPI submenu, so it uses index 1.
             ATBkCPIKey.Text = GlobalVariable.CPI6KeyMenu[1];
             GlobalVariable.KeyStr[5] = GlobalVariable.CPI6KeyMenu[1];
-            GlobalVariable.CPIKeyFunc = 0xE8;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsCPISW;
 
             // The saved name is "Cycles", matching the name this handler writes for key6.
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Cycles");
@@ -275,7 +275,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // Ctrl uses 0xE2 for both the register and CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xE2);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsCtrl);
             if (Flag)
             {
             }
@@ -290,7 +290,7 @@ namespace DRARINIX
             // 4, in that order. Each handler's index ties its label to its position in that array.
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[0];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[0];
-            GlobalVariable.CPIKeyFunc = 0xE2;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsCtrl;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Ctrl");
         }
@@ -315,7 +315,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // Win uses 0xE3 for both the register and CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xE3);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsWin);
             if (Flag)
             {
             }
@@ -327,7 +327,7 @@ namespace DRARINIX
             Exit6KeyWindowMenu();
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[1];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[1];
-            GlobalVariable.CPIKeyFunc = 0xE3;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsWin;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Win");
         }
@@ -352,7 +352,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // Copy uses 0xF6 for both the register and CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xF6);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsCopy);
             if (Flag)
             {
             }
@@ -364,7 +364,7 @@ namespace DRARINIX
             Exit6KeyWindowMenu();
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[2];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[2];
-            GlobalVariable.CPIKeyFunc = 0xF6;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsCopy;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Copy");
         }
@@ -389,7 +389,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // Paste uses 0xF7 for both the register and CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xF7);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsPaste);
             if (Flag)
             {
             }
@@ -401,7 +401,7 @@ namespace DRARINIX
             Exit6KeyWindowMenu();
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[3];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[3];
-            GlobalVariable.CPIKeyFunc = 0xF7;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsPaste;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Paste");
         }
@@ -426,7 +426,7 @@ namespace DRARINIX
             Flag = USBCTL.Disable_Write_Protect(pkt, usb, transferred);
             USBCTL.Enter_Sensor_Bank1(pkt, usb, transferred);
             // Previous page uses 0xF8 for both the register and CPIKeyFunc.
-            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 0xF8);
+            Flag = USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsPageUp);
             if (Flag)
             {
             }
@@ -438,7 +438,7 @@ namespace DRARINIX
             Exit6KeyWindowMenu();
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[4];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[4];
-            GlobalVariable.CPIKeyFunc = 0xF8;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsPageUp;
 
             // The saved name contains a space, "Prev page".
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Prev page");

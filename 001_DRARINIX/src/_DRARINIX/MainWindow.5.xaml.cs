@@ -36,7 +36,7 @@ namespace DRARINIX
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
             // The number written here is the code for this entry. It is also stored in CPIKeyFunc
             // below, and the two must stay equal. Here both are 249.
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,249);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsPageDown);
             if(ret)
             {
             }
@@ -59,7 +59,7 @@ namespace DRARINIX
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[5];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[5];
             // CPIKeyFunc holds the last code sent to the sensor for this button.
-            GlobalVariable.CPIKeyFunc = 249;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsPageDown;
 
             // The settings file keeps a fixed English label under Configure1/key6, not the code or
             // the menu string. Code that reads key6 back gets "Next page", not 249.
@@ -95,7 +95,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,245);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsShowDest);
             if(ret)
             {
             }
@@ -108,7 +108,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.Windows6KeyMenu[6];
             GlobalVariable.KeyStr[5] = GlobalVariable.Windows6KeyMenu[6];
-            GlobalVariable.CPIKeyFunc = 245;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsShowDest;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Win+D");
         }
@@ -216,7 +216,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,236);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsPalyOrPause);
             if(ret)
             {
             }
@@ -231,7 +231,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[0];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[0];
-            GlobalVariable.CPIKeyFunc = 236;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsPalyOrPause;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Play/Pause");
         }
@@ -257,7 +257,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,240);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsStop);
             if(ret)
             {
             }
@@ -270,7 +270,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[1];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[1];
-            GlobalVariable.CPIKeyFunc = 240;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsStop;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Stop");
         }
@@ -296,7 +296,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,238);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsUpMusic);
             if(ret)
             {
             }
@@ -309,7 +309,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[2];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[2];
-            GlobalVariable.CPIKeyFunc = 238;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsUpMusic;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Next Track");
 
@@ -338,7 +338,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,239);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsDownMusic);
             if(ret)
             {
             }
@@ -351,7 +351,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[3];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[3];
-            GlobalVariable.CPIKeyFunc = 239;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsDownMusic;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Prev Track");
 
@@ -379,7 +379,7 @@ namespace DRARINIX
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
                    
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,242);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsVolumeUp);
             if(ret)
             {
             }
@@ -392,7 +392,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[4];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[4];
-            GlobalVariable.CPIKeyFunc = 242;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsVolumeUp;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Volume up");
         }
@@ -418,7 +418,7 @@ namespace DRARINIX
 
             ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,243);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsVolumeDown);
             if(ret)
             {
             }
@@ -431,7 +431,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[5];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[5];
-            GlobalVariable.CPIKeyFunc = 243;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsVolumeDown;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Volume down");
         }
@@ -457,7 +457,7 @@ namespace DRARINIX
 
            ret=USBCTL.Disable_Write_Protect(pkt,usb,transferred);
             USBCTL.Enter_Sensor_Bank1(pkt,usb,transferred);
-            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,237);
+            ret=USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt,usb,transferred,GlobalVariable.CPIKeyAsVolumeOff);
             if(ret)
             {
             }
@@ -470,7 +470,7 @@ namespace DRARINIX
 
             ATBkCPIKey.Text = GlobalVariable.MediaMenu[6];
             GlobalVariable.KeyStr[5] = GlobalVariable.MediaMenu[6];
-            GlobalVariable.CPIKeyFunc = 237;
+            GlobalVariable.CPIKeyFunc = GlobalVariable.CPIKeyAsVolumeOff;
 
             IniFile.INI.WriteServiceIni("Configure1", "key6", "Mute/Unmute");
         }

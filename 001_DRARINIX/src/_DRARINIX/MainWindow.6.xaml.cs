@@ -364,7 +364,7 @@ namespace DRARINIX
         /// </summary>
         private void BTBkRate125_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RateData= 1;
+            GlobalVariable.RateData= GlobalVariable.Rate125;
             GlobalVariable.isRateChoice = true; 
             // Marking the press handled stops it bubbling to MouseLeftButtonDown handlers on
             // ancestor elements. The matching MouseLeftButtonUp on this button still fires and
@@ -423,7 +423,7 @@ namespace DRARINIX
         private void BTBkRate250_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Same pattern as 125 Hz: choice 2, register value 130.
-            GlobalVariable.RateData = 2;
+            GlobalVariable.RateData = GlobalVariable.Rate250;
             GlobalVariable.isRateChoice = true;
             e.Handled = true;
 
@@ -473,7 +473,7 @@ namespace DRARINIX
         private void BTBkRate500_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Same pattern as 125 Hz: choice 3, register value 66.
-            GlobalVariable.RateData = 3;
+            GlobalVariable.RateData = GlobalVariable.Rate500;
             GlobalVariable.isRateChoice = true;
             e.Handled = true;
 
@@ -523,7 +523,7 @@ namespace DRARINIX
         private void BTBkRate1000_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Same pattern as 125 Hz: choice 4, register value 2.
-            GlobalVariable.RateData = 4;
+            GlobalVariable.RateData = GlobalVariable.Rate1000;
             GlobalVariable.isRateChoice = true;
             e.Handled = true;
 

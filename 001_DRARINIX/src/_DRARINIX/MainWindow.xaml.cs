@@ -77,7 +77,7 @@ namespace DRARINIX
             // lst創建並管理一串連結的USB接口的裝置資訊
             lst = new LstK(KLST_FLAG.NONE);//KLST_FLAG.NONE就是不用做任何動作           
             /*通過裝置地址和廠商ID找到USB的ID*/
-            bool result = lst.FindByVidPid(0x093a, 0x2533, out deviceinfo);//out是方法返回多個返回值
+            bool result = lst.FindByVidPid(GlobalVariable.vid, GlobalVariable.pid, out deviceinfo);//out是方法返回多個返回值
             // If no device with vendor 0x093a and product 0x2533 is present, the process exits
             // with code 0 before the window is shown, so nothing below runs without a device.
             if (!result)
@@ -142,13 +142,13 @@ namespace DRARINIX
             //Run DispatcherTimer
             uTimer = new DispatcherTimer();
             // Status refresh runs every 2000 ms from startup for as long as the window lives.
-            uTimer.Interval = TimeSpan.FromMilliseconds(2000); //每兩秒刷新一次狀態
+            uTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.uTimerDelay); //每兩秒刷新一次狀態
             uTimer.Tick += new EventHandler(uTimer_Tick);//為uTimer添加事件處理   
             uTimer.Start();
             mTimer = new DispatcherTimer();
             // mTimer is only created and hooked here and is not started in the constructor, so its
             // 10-second ticks do not begin at startup.
-            mTimer.Interval = TimeSpan.FromMilliseconds(10000); //每十秒刷新一次配置
+            mTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.mTimerDelay); //每十秒刷新一次配置
             mTimer.Tick += new EventHandler(mTimer_Tick);
 
             //Show the device
@@ -167,7 +167,7 @@ namespace DRARINIX
             CheckServiceTimer = new DispatcherTimer();
             // 300000 ms is 5 minutes between service checks, and the first check comes only after
             // the first 5 minutes have passed.
-            CheckServiceTimer.Interval = TimeSpan.FromMilliseconds(300000);
+            CheckServiceTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.CheckServiceTimerDelay);
             CheckServiceTimer.Tick += new EventHandler(CheckServiceTimer_Tick);
             CheckServiceTimer.Start();
 

@@ -36,7 +36,7 @@ namespace DRARINIX
             lst = new libusbK.LstK(libusbK.KLST_FLAG.NONE);
             // Presence is judged only by this vendor and product ID pair, which must match the
             // pair used when reopening below.
-            bResult = lst.FindByVidPid(0x093A, 0x2533, out deviceinfo);
+            bResult = lst.FindByVidPid(GlobalVariable.vid, GlobalVariable.pid, out deviceinfo);
             if (bResult == true)
             {
                 int frameNumber=0;
@@ -56,7 +56,7 @@ namespace DRARINIX
 
                     lst.Free();
                     lst = new libusbK.LstK(libusbK.KLST_FLAG.NONE);
-                    bResult = lst.FindByVidPid(0x093A, 0x2533, out deviceinfo);
+                    bResult = lst.FindByVidPid(GlobalVariable.vid, GlobalVariable.pid, out deviceinfo);
                     usb = new libusbK.UsbK(deviceinfo);
                     // Sensor mode and write protection are handled before switching to bank 1. All
                     // bank 1 register writes below sit between Enter_Sensor_Bank1 and the
@@ -155,7 +155,7 @@ namespace DRARINIX
                     // reapplications after a reconnect write these default sensitivities as well.
                     if (GlobalVariable.isResetUp)
                     {
-                        bResult = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, 232);//Reset Cpi Key Func
+                        bResult = MyUSBControl.USBCTL.Write_Bank1_CPI_Key_Fun_Register(pkt, usb, transferred, GlobalVariable.CPIKeyAsCPISW);//Reset Cpi Key Func
                         bResult = MyUSBControl.USBCTL.Write_Bank1_RGB_LED_Breath_And_Segment_Cycle_Register(pkt, usb, transferred);
                         set1 = 3;
                         bResult = MyUSBControl.USBCTL.Write_Bank1_DPI1_Register(pkt, usb, transferred, set1);
@@ -436,7 +436,7 @@ namespace DRARINIX
             // started here. Its one-second interval is the wait before an emptied input box is
             // refilled.
             xTimer = new System.Windows.Threading.DispatcherTimer();
-            xTimer.Interval = TimeSpan.FromMilliseconds(1000);
+            xTimer.Interval = TimeSpan.FromMilliseconds(GlobalVariable.xTimerDelay);
             xTimer.Tick += new EventHandler(xTimer_Tick);
         }
 
