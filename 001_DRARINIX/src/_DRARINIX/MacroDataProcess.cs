@@ -114,25 +114,25 @@ namespace DRARINIX
                     t++;
                     GlobalVariable.ListBoxItemData[index, t] = 4;
                 }
-                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == "4键按下")
+                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == GlobalVariable.macroKeyPressMouse4KeyDown)
                 {
                     GlobalVariable.ListBoxItemData[index, t] = 244;
                     t++;
                     GlobalVariable.ListBoxItemData[index, t] = 8;
                 }
-                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == "4键抬起")
+                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == GlobalVariable.macroKeyPressMouse4KeyUp)
                 {
                     GlobalVariable.ListBoxItemData[index, t] = 245;
                     t++;
                     GlobalVariable.ListBoxItemData[index, t] = 8;
                 }
-                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == "5键按下")
+                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == GlobalVariable.macroKeyPressMouse5KeyDown)
                 {
                     GlobalVariable.ListBoxItemData[index, t] = 244;
                     t++;
                     GlobalVariable.ListBoxItemData[index, t] = 16;
                 }
-                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == "5键盘抬起")
+                else if (GlobalVariable.macroKeyPressStr[index, s].Substring(0, 6) == "se.png" && GlobalVariable.macroKeyPressStr[index, s].Substring(6, GlobalVariable.macroKeyPressStr[index, s].Length - 6) == GlobalVariable.macroKeyPressMouse5KeyUp)
                 {
                     GlobalVariable.ListBoxItemData[index, t] = 245;
                     t++;
@@ -511,12 +511,12 @@ namespace DRARINIX
                     }
                     if (data[a1 + 2] == 8)
                     {
-                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "4键按下";
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouse4KeyDown;
                         a2++;
                     }
                     if (data[a1 + 2] == 16)
                     {
-                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "5键按下";
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouse5KeyDown;
                         a2++;
                     }
                     GlobalVariable.macroKeyPressStr[index, a2] = "ck.png" + c + " ms";
@@ -540,12 +540,12 @@ namespace DRARINIX
                     }
                     if (data[a1 + 2] == 8)
                     {
-                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "4键抬起";
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouse4KeyUp;
                         a2++;
                     }
                     if (data[a1 + 2] == 16)
                     {
-                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + "5键盘抬起";
+                        GlobalVariable.macroKeyPressStr[index, a2] = "se.png" + GlobalVariable.macroKeyPressMouse5KeyUp;
                         a2++;
                     }
                     GlobalVariable.macroKeyPressStr[index, a2] = "ck.png" + c + " ms";
