@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.ServiceProcess;
 using System;
 using System.Collections.Generic;
