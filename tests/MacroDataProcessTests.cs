@@ -63,7 +63,7 @@ namespace Tests
         [Fact]
         public void InsertedMiddleClickPressesThenReleasesTheMiddleButton()
         {
-            string src = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Here()), "..", "001_DRARINIX", "src", "DRARINIX", "MainWindow.14.xaml.cs"));
+            string src = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Here()), "..", "001_DRARINIX", "src", "DRARINIX", "MainWindow.MacroEditing.cs"));
             int start = src.IndexOf("void CTBkInsertMouseMiddleKey_MouseLeftButtonDown");
             string insert = src.Substring(start, src.IndexOf("#region ----ItemData----", start) - start);
             string[] rows = Regex.Matches(insert, @"Name = (?:""(.+?)""|GlobalVariable\.(\w+))").Cast<Match>()

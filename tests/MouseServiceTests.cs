@@ -99,7 +99,7 @@ namespace Tests
         public void MacroPlaysCtrlCWithCtrlHeldAsOftenAsItsCycleCount()
         {
             // Macro 0 recorded as Left Ctrl down, C down, C up, Left Ctrl up, with cycle count 2,
-            // assigned to key 1 (_DRARINIX/MainWindow.6.xaml.cs).
+            // assigned to key 1 (DRARINIX/MainWindow.MacroMenuOKAndPerformancePage.cs).
             CfgStruct cfg = new CfgStruct();
             cfg.function[(int)KeyIndex.e_Key1] = (byte)FunctionName.e_Macro;
             cfg.data[44] = MyCommand.Command.MacroReserve;
@@ -125,7 +125,7 @@ namespace Tests
         [Fact]
         public void ShortcutKeyIsHeldWhileTheButtonIs()
         {
-            // Copy on key 2: 00, Left Ctrl, 1, C (_DRARINIX/MainWindow.4.xaml.cs)
+            // Copy on key 2: 00, Left Ctrl, 1, C (DRARINIX/MainWindow.FunctionAndWindowsItems.cs)
             CfgStruct cfg = new CfgStruct();
             cfg.function[10] = 2;
             cfg.data[40] = 0;
@@ -140,7 +140,7 @@ namespace Tests
         [Fact]
         public void DoubleClickClicksLeftTwice()
         {
-            // Double click on key 3 (DRARINIX/MainWindow.9.xaml.cs)
+            // Double click on key 3 (DRARINIX/MainWindow.Key5CPIKeyAndButtonItems.cs)
             CfgStruct cfg = new CfgStruct();
             cfg.function[9] = 7;
             cfg.data[36] = 0;
@@ -156,7 +156,7 @@ namespace Tests
         [Fact]
         public void MediaKeyIsSentForTheButton()
         {
-            // Volume up on key 4, which is slot 7 and button bit 0x10 (DRARINIX/MainWindow.11.xaml.cs)
+            // Volume up on key 4, which is slot 7 and button bit 0x10 (DRARINIX/MainWindow.MediaAndCPIItems.cs)
             CfgStruct cfg = new CfgStruct();
             cfg.function[7] = 3;
             cfg.data[31] = 0xE9;
