@@ -240,48 +240,48 @@ namespace DRARINIX
             PublicFunction.SetMouseDoubleClickSpeed(GlobalVariable.SystemDoubleClickSpeed[5]);
             System.Windows.Controls.Canvas.SetLeft(HImageMouseWheelSpeed, 215);
             PublicFunction.SetMouseWheelSpeed(GlobalVariable.SystemWheelSpeed[2]);
-            cfgStruct.function[11] = (Byte)7;
+            cfgStruct.function[11] = 7;
             /*Key1's operation parameter*/
-            cfgStruct.data[44] = (Byte)0x00;    /*Key1 HooK*/
-            cfgStruct.data[45] = (Byte)0x01;    /*Key1 MOU*/
-            cfgStruct.data[46] = (Byte)0x00;    /*Key1 CPI Lock*/
-            cfgStruct.data[47] = (Byte)0x01;    /*Key1 Single Key*/
+            cfgStruct.data[44] = 0x00;    /*Key1 HooK*/
+            cfgStruct.data[45] = 0x01;    /*Key1 MOU*/
+            cfgStruct.data[46] = 0x00;    /*Key1 CPI Lock*/
+            cfgStruct.data[47] = 0x01;    /*Key1 Single Key*/
             ATBkKey1.Text = GlobalVariable.ParentMenu[0];
             GlobalVariable.KeyStr[0] = GlobalVariable.ParentMenu[0];
             /*Key2's operation parameter*/
-            cfgStruct.function[10] = (Byte)7;
+            cfgStruct.function[10] = 7;
             /*Key2's operation parameter*/
-            cfgStruct.data[40] = (Byte)0x00;    /*Key2 HooK*/
-            cfgStruct.data[41] = (Byte)0x02;    /*Key2 MOU*/
-            cfgStruct.data[42] = (Byte)0x00;    /*Key2 CPI Lock*/
-            cfgStruct.data[43] = (Byte)0x01;    /*Key2 Single Key*/
+            cfgStruct.data[40] = 0x00;    /*Key2 HooK*/
+            cfgStruct.data[41] = 0x02;    /*Key2 MOU*/
+            cfgStruct.data[42] = 0x00;    /*Key2 CPI Lock*/
+            cfgStruct.data[43] = 0x01;    /*Key2 Single Key*/
             ATBkKey2.Text = GlobalVariable.ParentMenu[1];
             GlobalVariable.KeyStr[1] = GlobalVariable.ParentMenu[1];
             /*Key3's operation parameter*/
-            cfgStruct.function[9] = (Byte)7;
+            cfgStruct.function[9] = 7;
             /*Key3's operation parameter*/
-            cfgStruct.data[36] = (Byte)0x00;    /*Key3 HooK*/
-            cfgStruct.data[37] = (Byte)0x04;    /*Key3 MOU*/
-            cfgStruct.data[38] = (Byte)0x00;    /*Key3 CPI Lock*/
-            cfgStruct.data[39] = (Byte)0x01;    /*Key3 Single Key*/
+            cfgStruct.data[36] = 0x00;    /*Key3 HooK*/
+            cfgStruct.data[37] = 0x04;    /*Key3 MOU*/
+            cfgStruct.data[38] = 0x00;    /*Key3 CPI Lock*/
+            cfgStruct.data[39] = 0x01;    /*Key3 Single Key*/
             ATBkKey3.Text = GlobalVariable.ParentMenu[2];
             GlobalVariable.KeyStr[2] = GlobalVariable.ParentMenu[2];
             /*Key4's operation parameter*/
-            cfgStruct.function[7] = (Byte)7;
+            cfgStruct.function[7] = 7;
             /*Key4's operation parameter*/
-            cfgStruct.data[28] = (Byte)0x00;    /*Key4 HooK*/
-            cfgStruct.data[29] = (Byte)0x10;    /*Key4 MOU*/
-            cfgStruct.data[30] = (Byte)0x00;    /*Key4 CPI Lock*/
-            cfgStruct.data[31] = (Byte)0x01;    /*Key4 Single Key*/
+            cfgStruct.data[28] = 0x00;    /*Key4 HooK*/
+            cfgStruct.data[29] = 0x10;    /*Key4 MOU*/
+            cfgStruct.data[30] = 0x00;    /*Key4 CPI Lock*/
+            cfgStruct.data[31] = 0x01;    /*Key4 Single Key*/
             ATBkKey4.Text = GlobalVariable.ParentMenu[4];
             GlobalVariable.KeyStr[3] = GlobalVariable.ParentMenu[4];
             /*Key5's operation parameter*/
-            cfgStruct.function[8] = (Byte)7;
+            cfgStruct.function[8] = 7;
             /*Key5's operation parameter*/
-            cfgStruct.data[32] = (Byte)0x00;    /*Key5 HooK*/
-            cfgStruct.data[33] = (Byte)0x08;    /*Key5 MOU*/
-            cfgStruct.data[34] = (Byte)0x00;    /*Key5 CPI Lock*/
-            cfgStruct.data[35] = (Byte)0x01;    /*Key5 Single Key*/
+            cfgStruct.data[32] = 0x00;    /*Key5 HooK*/
+            cfgStruct.data[33] = 0x08;    /*Key5 MOU*/
+            cfgStruct.data[34] = 0x00;    /*Key5 CPI Lock*/
+            cfgStruct.data[35] = 0x01;    /*Key5 Single Key*/
             ATBkKey5.Text = GlobalVariable.ParentMenu[3];
             GlobalVariable.KeyStr[4] = GlobalVariable.ParentMenu[3];
             WriteIni();
