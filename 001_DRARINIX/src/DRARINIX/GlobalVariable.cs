@@ -29,9 +29,9 @@ namespace DRARINIX
         /// 设置RGB
         /// </summary>
         ///
-        public static Byte RGBClose = GlobalVariable.RGBModeIsOpen;           //RGB关闭标志位
+        public static Byte RGBMode = GlobalVariable.RGBModeIsOpen;           //RGB灯光模式
         /// <summary>
-        /// Mode codes run from 0x00 to 0x05. RGBClose above starts at this 0x00 value, not at
+        /// Mode codes run from 0x00 to 0x05. RGBMode above starts at this 0x00 value, not at
         /// RGBModeIsClose.
         /// </summary>
         public const Byte RGBModeIsOpen = 0x00;                              //呼吸灯模式

@@ -17,10 +17,10 @@ namespace DRARINIX
     {
         private void BTBkOpenRGB_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // RGBClose records the chosen mode on press: 0 breathing, 1 off, 2 always on, 3
+            // RGBMode records the chosen mode on press: 0 breathing, 1 off, 2 always on, 3
             // six-colour, 4 twelve-colour, 5 the 768-colour cycle. The device is written only on
             // button release.
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIsOpen;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIsOpen;
             // Marking the press handled keeps it from bubbling to enclosing elements, so their
             // mouse-down handlers do not run for this click.
             e.Handled = true;//路由事件是否已经被处理过
@@ -69,7 +69,7 @@ namespace DRARINIX
 
         private void BTBkCloseRGB_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIsClose;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIsClose;
             e.Handled = true;//路由事件是否已经被处理过
         }
 
@@ -107,7 +107,7 @@ namespace DRARINIX
 
         private void BTBkAlwaysOn_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIsAlwaysOn;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIsAlwaysOn;
             e.Handled = true;//路由事件是否已经被处理过
         }
 
@@ -145,7 +145,7 @@ namespace DRARINIX
 
         private void BTBk6ColorCycle_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIs6ColorCycle;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIs6ColorCycle;
             e.Handled = true;//路由事件是否已经被处理过
         }
 
@@ -181,7 +181,7 @@ namespace DRARINIX
 
         private void BTBk12ColorCycle_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIs12ColorCycle;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIs12ColorCycle;
             e.Handled = true;//路由事件是否已经被处理过
         }
 
@@ -219,7 +219,7 @@ namespace DRARINIX
 
         private void BTBk768ColorCycle_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            GlobalVariable.RGBClose = GlobalVariable.RGBModeIs768ColorCycle;
+            GlobalVariable.RGBMode = GlobalVariable.RGBModeIs768ColorCycle;
             e.Handled = true;//路由事件是否已经被处理过
         }
 

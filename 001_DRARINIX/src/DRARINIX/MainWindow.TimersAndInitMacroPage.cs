@@ -73,7 +73,7 @@ namespace DRARINIX
 
                         // Values outside 0 to 5 write no LED register, leaving the device's
                         // current lighting mode as it is.
-                        switch (GlobalVariable.RGBClose)
+                        switch (GlobalVariable.RGBMode)
                         {
                             case 0:
                                 bResult = MyUSBControl.USBCTL.Write_Bank1_RGB_LED_Breath_And_Segment_Cycle_Register(pkt, usb, transferred);
