@@ -40,8 +40,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow2MouseUpFlag = 1;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI2Speed", "200");
                 BTBkDPI2Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress1.Width = 0;
-                BImageProgress1.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 358, 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress1, image, 358, BTBkDPI2Data.Text);
             }
             else if (start_x >= 763)
             {
@@ -50,8 +49,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow2MouseUpFlag = 16;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI2Speed", "3200");
                 BTBkDPI2Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress1.Width = 763 - 542;
-                BImageProgress1.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 358, 763 - 542 + 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress1, image, 358, BTBkDPI2Data.Text);
             }
             else
             {
@@ -206,8 +204,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow3MouseUpFlag = 1;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI3Speed", "200");
                 this.BTBkDPI3Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress2.Width = 0;
-                BImageProgress2.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 429, 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress2, image, 429, this.BTBkDPI3Data.Text);
             }
             else if (start_x >= 763)
             {
@@ -216,8 +213,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow3MouseUpFlag = 16;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI3Speed", "3200");
                 this.BTBkDPI3Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress2.Width = 763 - 542;
-                BImageProgress2.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 429, 763 - 542 + 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress2, image, 429, this.BTBkDPI3Data.Text);
             }
             else
             {
@@ -351,8 +347,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow4MouseUpFlag = 1;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI4Speed", "200");
                 this.BTBkDPI4Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress3.Width = 0;
-                BImageProgress3.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 500, 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress3, image, 500, this.BTBkDPI4Data.Text);
             }
             else if (start_x >= 763)
             {
@@ -361,8 +356,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow4MouseUpFlag = 16;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI4Speed", "3200");
                 this.BTBkDPI4Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress3.Width = 763 - 542;
-                BImageProgress3.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 500, 763 - 542 + 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress3, image, 500, this.BTBkDPI4Data.Text);
             }
             else
             {

@@ -634,8 +634,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow1MouseUpFlag = 1;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI1Speed", "200");
                 BTBkDPI1Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress.Width = 0;
-                BImageProgress.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 287, 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress, image, 287, BTBkDPI1Data.Text);
             }
             else if (current >= 763)
             {
@@ -644,8 +643,7 @@ namespace DRARINIX
                 GlobalVariable.DPIArrow1MouseUpFlag = 16;
                 IniFile.INI.WriteServiceIni("Configure5", "DPI1Speed", "3200");
                 BTBkDPI1Data.Text = GlobalVariable.DPIGearData.ToString();
-                BImageProgress.Width = 763 - 542;
-                BImageProgress.Source = PublicFunction.GetPartImage(Position.imageBProgress, 542, 287, 763 - 542 + 1, 14);
+                ShowDPIReturnGearArrow1(BImageProgress, image, 287, BTBkDPI1Data.Text);
             }
             else
             {
