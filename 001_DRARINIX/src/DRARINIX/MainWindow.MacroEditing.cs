@@ -387,9 +387,9 @@ namespace DRARINIX
                 Photo ph;
                 string macroString = null;
                 string macroTitle = CTBkChoiceMacro.Text;
-                int selectedMacroKeyPress = 0;
-                // The slot index starts at 0. If the title matches none of the 20 names, slot 0 is
-                // the one rewritten.
+                int selectedMacroKeyPress = -1;
+                // The slot index starts at -1. If the title matches none of the 20 names, as after a
+                // macro is deleted, no slot is rewritten or sent.
                 for (int i = 0; i < 20; i++)
                 {
                     if (macroTitle == GlobalVariable.macroNameStr[i])
@@ -528,8 +528,8 @@ namespace DRARINIX
                 Photo ph;
                 string macroString = null;
                 string macroTitle = CTBkChoiceMacro.Text;
-                int selectedMacroKeyPress = 0;
-                // An unmatched title leaves the index at 0, so slot 0 is rewritten.
+                int selectedMacroKeyPress = -1;
+                // An unmatched title leaves the index at -1, so no slot is rewritten.
                 for (int i = 0; i < 20; i++)
                 {
                     if (macroTitle == GlobalVariable.macroNameStr[i])
@@ -658,7 +658,7 @@ namespace DRARINIX
                 Photo ph;
                 string macroString = null;
                 string macroTitle = CTBkChoiceMacro.Text;
-                int selectedMacroKeyPress = 0;
+                int selectedMacroKeyPress = -1;
                 for (int i = 0; i < 20; i++)
                 {
                     if (macroTitle == GlobalVariable.macroNameStr[i])
@@ -723,7 +723,7 @@ namespace DRARINIX
             Photo ph;
             string macroString = null;
             string macroTitle = CTBkChoiceMacro.Text;
-            int selectedMacroKeyPress = 0;
+            int selectedMacroKeyPress = -1;
 
             // Row 0 cannot move up. For example, with row 3 selected, the item is removed and put
             // back at index 2.
@@ -817,7 +817,7 @@ namespace DRARINIX
             Photo ph;
             string macroString = null;
             string macroTitle = CTBkChoiceMacro.Text;
-            int selectedMacroKeyPress = 0;
+            int selectedMacroKeyPress = -1;
             for (int i = 0; i < 20; i++)
             {
                 if (macroTitle == GlobalVariable.macroNameStr[i])
@@ -876,7 +876,7 @@ namespace DRARINIX
             Photo ph;
             string macroString = null;
             string macroTitle = CTBkChoiceMacro.Text;
-            int selectedMacroKeyPress = 0;
+            int selectedMacroKeyPress = -1;
 
             // The last row cannot move down. For example, with row 3 selected in a 10-row list,
             // the item goes to index 4.

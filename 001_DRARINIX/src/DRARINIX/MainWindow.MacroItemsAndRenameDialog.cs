@@ -276,9 +276,9 @@ namespace DRARINIX
             string tempString = null;
             string key = CTBkChoiceMacro.Text;  // 檢測當前巨集選單顯示巨集編號
 
-            int moreMacro = 0;
-            // This is the same name-to-index lookup as recording, with the same fallback to macro
-            // 0 when no name matches.
+            int moreMacro = -1;
+            // This is the same name-to-index lookup as recording, but when no name matches no macro
+            // is rewritten or sent.
             for (int j = 0; j < 20; j++)        // 使用當前巨集選單顯示巨集編號解析到巨集編號索引
             {
                 if (key == GlobalVariable.macroNameStr[j])
@@ -384,7 +384,7 @@ namespace DRARINIX
                 string tempString = null;
                 string key = CTBkChoiceMacro.Text;  // 檢測當前巨集選單顯示巨集編號
 
-                int moreMacro = 0;
+                int moreMacro = -1;
                 for (int j = 0; j < 20; j++)        // 使用當前巨集選單顯示巨集編號解析到巨集編號索引
                 {
                     if (key == GlobalVariable.macroNameStr[j])
